@@ -2,7 +2,10 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Configuration;
-using System.Data.SqlClient;
+using SqlConnection = MySqlConnector.MySqlConnection;
+using SqlCommand = MySqlConnector.MySqlCommand;
+using SqlDataAdapter = MySqlConnector.MySqlDataAdapter;
+using SqlParameter = MySqlConnector.MySqlParameter;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace DataAccessLayer

@@ -48,7 +48,7 @@ namespace TimeCheckMobileWcfService
         [WebInvoke(Method = "POST",
             ResponseFormat = WebMessageFormat.Json,    //Json response format data synatax
             BodyStyle = WebMessageBodyStyle.Bare,     //to invoke the web services as "methodname(...)" Usually WebMessageBodyStyle.Wrapped is used for invoking is "servicename/methodname(...)".
-            UriTemplate = "InsertRealTimeLogPunche/json?stgid ={stgid}")]
+            UriTemplate = "InsertRealTimeLogPunche/json?stgid={stgid}")]
         [FaultContract(typeof(CustomException))]
         RealTimeRequest InsertRealTimeLogPunche(string stgid, RealTimeRequest request);
 
@@ -224,7 +224,7 @@ namespace TimeCheckMobileWcfService
         [WebInvoke(Method = "GET",
                       ResponseFormat = WebMessageFormat.Json,    //Json response format data synatax
                       BodyStyle = WebMessageBodyStyle.Bare,     //to invoke the web services as "methodname(...)" Usually WebMessageBodyStyle.Wrapped is used for invoking is "servicename/methodname(...)".
-                      UriTemplate = "GetEmployeeCategoryDetail/json?")]
+                      UriTemplate = "GetEmployeeCategoryDetail/json")]
         [FaultContract(typeof(CustomException))]
         List<EmployeeCategory> GetEmployeeCategoryDetails();
 

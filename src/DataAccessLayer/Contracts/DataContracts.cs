@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using TimeCheckMobileWcfService.BAL;
-using TimeCheckMobileWcfService.DAL;
 
 #endregion Namespaces
 
@@ -338,5 +337,95 @@ namespace TimeCheckMobileWcfService.Contracts
         public int forward { get; set; }
         [DataMember]
         public int Approved { get; set; }
+    }
+    [DataContract]
+    public class UserValidation
+    {
+        [DataMember]
+        public string ResponseCode { get; set; }
+        [DataMember]
+        public string Message { get; set; }
+        [DataMember]
+        public int EmployeeAutoID { get; set; }
+        [DataMember]
+        public string EmployeeCodeID { get; set; }
+        [DataMember]
+        public string EmployeeName { get; set; }
+        [DataMember]
+        public string UserGroupName { get; set; }
+        [DataMember]
+        public string LevelRights { get; set; }
+        [DataMember]
+        public int LevelId { get; set; }
+        [DataMember]
+        public string LevelName { get; set; }
+        [DataMember]
+        public int ParentLevelId { get; set; }
+        [DataMember]
+        public int GradeLevel { get; set; }
+        [DataMember]
+        public int YearSettingsId { get; set; }
+        [DataMember]
+        public string DateOfJoining { get; set; }
+        [DataMember]
+        public int EmpCategory { get; set; }
+        [DataMember]
+        public string HasSpecialRights { get; set; }
+        [DataMember]
+        public string EmailId { get; set; }
+        [DataMember]
+        public string FatherName { get; set; }
+        [DataMember]
+        public string MotherName { get; set; }
+        [DataMember]
+        public string OfficialMail { get; set; }
+        [DataMember]
+        public string Address { get; set; }
+        [DataMember]
+        public string BloodGroup { get; set; }
+        [DataMember]
+        public string Image { get; set; }
+    }
+    [DataContract]
+    public class SendEmailEmployee
+    {
+        [DataMember]
+        public string ResponseCode { get; set; }
+        [DataMember]
+        public string Message { get; set; }
+        [DataMember]
+        public string EmployeeCodeID { get; set; }
+        [DataMember]
+        public string EmailId { get; set; }
+    }
+    [DataContract]
+    public class IPAddress
+    {
+        [DataMember]
+        public string ResponseCode { get; set; }
+        [DataMember]
+        public string Message { get; set; }
+        [DataMember]
+        public string IPAddressName { get; set; }
+    }
+    [DataContract]
+    public class AttendanceDetails
+    {
+        [DataMember]
+        public string ResponseCode { get; set; }
+        [DataMember]
+        public string Date { get; set; }
+        [DataMember]
+        public string InTime { get; set; }
+        [DataMember]
+        public string OutTime { get; set; }
+        [DataMember]
+        public string HoursWorked { get; set; }
+        [DataMember]
+        public string Status { get; set; }
+        [DataMember]
+        public string InLocation { get; set; }
+        [DataMember]
+        public string OutLocation { get; set; }
     }
 }

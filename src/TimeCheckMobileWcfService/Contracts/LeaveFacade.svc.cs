@@ -17,7 +17,7 @@ namespace TimeCheckMobileWcfService.Contracts
         private static string LeaveFromDate;
         private static string LeaveToDate;
 
-        public static ResourceManager rm = new System.Resources.ResourceManager("Resources.Resource", System.Reflection.Assembly.Load("App_GlobalResources"));
+        public static ResourceManager rm = new System.Resources.ResourceManager(typeof(En_Resource));
         public static CultureInfo objCultureInfo = new CultureInfo(System.Configuration.ConfigurationManager.AppSettings["CultureInfo"]);
 
         public static bool isValidGrid = false;

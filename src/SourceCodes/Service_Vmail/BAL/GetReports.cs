@@ -4,8 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
-using MV1.DAL.DataAccessLayer;
-using TimeCheckMobileWcfService.DAL;
 namespace TimeCheckMobileWcfService.BAL
 {
     public partial class GetReports

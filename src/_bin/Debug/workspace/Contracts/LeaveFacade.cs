@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TimeCheckMobileWcfService.BAL;
-using TimeCheckMobileWcfService.App_Code;
 using System.Web;
 using System.Data;
 using System.Data.SqlClient;
