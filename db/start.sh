@@ -11,18 +11,21 @@ SQL="mariadb --no-defaults -S $SOCK -uroot"
 if [ ! -d "$DATA/mysql" ]; then
     mariadb-install-db --no-defaults --datadir="$DATA" --user=root --auth-root-authentication-method=normal --skip-test-db >/dev/null
 fi
-if ! $SQL -e "SELECT 1" >/dev/null 2>&1; then
-    mariadbd --no-defaults --datadir="$DATA" --socket="$SOCK" --port="$PORT" --bind-address=127.0.0.1 --user=root \
-        --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci >"$DATA/mariadb.log" 2>&1 &
-    i=0
-    until $SQL -e "SELECT 1" >/dev/null 2>&1; do
-        i=$((i + 1)); [ $i -gt 60 ] && { cat "$DATA/mariadb.log"; exit 1; }; sleep 0.5
-    done
+# A server left from an earlier start (perhaps in another network namespace) is stopped first.
+if $SQL -e "SHUTDOWN" >/dev/null 2>&1; then
+    while $SQL -e "SELECT 1" >/dev/null 2>&1; do sleep 0.2; done
+    while [ -e "$SOCK" ]; do sleep 0.2; done
 fi
+mariadbd --no-defaults --datadir="$DATA" --socket="$SOCK" --port="$PORT" --bind-address=127.0.0.1 --user=root \
+    --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci >"$DATA/mariadb.log" 2>&1 &
+i=0
+until $SQL -e "SELECT 1" >/dev/null 2>&1; do
+    i=$((i + 1)); [ $i -gt 60 ] && { cat "$DATA/mariadb.log"; exit 1; }; sleep 0.5
+done
 $SQL -e "DROP DATABASE IF EXISTS timecheck; CREATE DATABASE timecheck;
 CREATE USER IF NOT EXISTS 'timecheck'@'127.0.0.1' IDENTIFIED BY 'timecheck';
 GRANT ALL ON timecheck.* TO 'timecheck'@'127.0.0.1'; GRANT SELECT ON mysql.proc TO 'timecheck'@'127.0.0.1';"
-for f in tables/*.sql procedures/*.sql settings.sql; do
+for f in tables/*.sql procedures/*.sql settings/*.sql; do
     $SQL timecheck < "$f" || { echo "db/$f failed" >&2; exit 1; }
 done
 echo "MariaDB ready on 127.0.0.1:$PORT, database timecheck"

@@ -61,7 +61,7 @@ CREATE TABLE TA_Tbl_Employee (
     GroupId INT NOT NULL,
     DesignationID INT NULL,
     CategoryId INT NULL,
-    Grade_Level VARCHAR(50) NOT NULL DEFAULT '',
+    Grade_Level INT NOT NULL DEFAULT 0,
     Gender VARCHAR(10) NOT NULL DEFAULT '',
     Reporting_To INT NOT NULL DEFAULT 0,
     Leave_Sanc_Authority INT NOT NULL DEFAULT 0,
@@ -156,4 +156,117 @@ CREATE TABLE TA_Tbl_EmailTrigger (
     FromEmailId VARCHAR(200), ToEmailId VARCHAR(200), CcMailId VARCHAR(200),
     Subject VARCHAR(500), BodyContent TEXT, Attachment VARCHAR(500), RaisedFrom VARCHAR(50),
     Created DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- Tables that more than one area reads: leave applications, permissions, on-duty entries, punches.
+CREATE TABLE TA_Tbl_LeaveApplicationMaster (
+    LeaveApplicationMaster_Id INT AUTO_INCREMENT PRIMARY KEY,
+    Employee_Id INT NOT NULL,
+    Leave_ApplicationDate DATE NOT NULL,
+    Reason VARCHAR(500) NOT NULL DEFAULT '',
+    YearSettings_Id INT NULL,
+    Status VARCHAR(20) NOT NULL DEFAULT 'Pending',
+    IntimationType CHAR(1) NOT NULL DEFAULT 'P',
+    CCMail VARCHAR(200) NOT NULL DEFAULT '',
+    LeaveAvailedYear DECIMAL(6,2) NOT NULL DEFAULT 0,
+    LeaveAvailedMonth DECIMAL(6,2) NOT NULL DEFAULT 0
+);
+
+-- Type is the category: Leave, LOP, Restricted Holiday, Comp Off, ESI.
+-- Sessions are 'First Half', 'Second Half' or 'Full Day'; Status Pending, Forwarded, Approved or Rejected.
+CREATE TABLE TA_Tbl_LeaveApplication (
+    LeaveApplication_Id INT AUTO_INCREMENT PRIMARY KEY,
+    LeaveApplicationMaster_Id INT NULL,
+    Employee_Id INT NOT NULL,
+    LeaveType_Id INT NOT NULL DEFAULT 0,
+    Type VARCHAR(30) NOT NULL,
+    Leave_ApplicationDate DATE NOT NULL,
+    Leave_FromDate DATE NOT NULL,
+    Leave_ToDate DATE NOT NULL,
+    Leave_SessionFrom VARCHAR(20) NOT NULL DEFAULT 'Full Day',
+    Leave_SessionTo VARCHAR(20) NOT NULL DEFAULT 'Full Day',
+    NumberOfDays DECIMAL(6,2) NOT NULL,
+    Reason VARCHAR(500) NOT NULL DEFAULT '',
+    Status VARCHAR(20) NOT NULL DEFAULT 'Pending',
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0,
+    Remarks VARCHAR(500) NOT NULL DEFAULT '',
+    IsBorrow TINYINT(1) NOT NULL DEFAULT 0,
+    YearSettings_Id INT NULL,
+    IntimationType CHAR(1) NOT NULL DEFAULT 'P',
+    CCMail VARCHAR(200) NOT NULL DEFAULT '',
+    InformTo VARCHAR(200) NOT NULL DEFAULT '',
+    CheckedIDs VARCHAR(200) NOT NULL DEFAULT '',
+    LeaveAvailedMonth DECIMAL(6,2) NOT NULL DEFAULT 0,
+    LeaveAvailedYear DECIMAL(6,2) NOT NULL DEFAULT 0,
+    Sanctioned_By INT NULL,
+    Sanctioned_On DATETIME NULL
+);
+
+-- Permissions (short absences within a day); times as 'hh:mm AM'.
+CREATE TABLE TA_Tbl_Permission (
+    Permission_Id INT AUTO_INCREMENT PRIMARY KEY,
+    Employee_Id INT NOT NULL,
+    Permission_Date DATE NOT NULL,
+    Permission_FromTime CHAR(8) NOT NULL,
+    Permission_ToTime CHAR(8) NOT NULL,
+    Status VARCHAR(20) NOT NULL DEFAULT 'Approved'
+);
+
+-- On-duty applications; dates as DATE, times as 'hh:mm AM'.
+CREATE TABLE TA_Tbl_OnDuty (
+    Onduty_ID INT AUTO_INCREMENT PRIMARY KEY,
+    Onduty_EmployeeID VARCHAR(50) NOT NULL,
+    Emp_Id INT NOT NULL,
+    Onduty_EntryDate DATETIME NOT NULL,
+    Onduty_Type INT NOT NULL DEFAULT 1,
+    IncludeWeekOff INT NOT NULL DEFAULT 0,
+    Onduty_FromDate DATE NOT NULL,
+    Onduty_FromTime VARCHAR(10) NOT NULL,
+    Onduty_ToDate DATE NOT NULL,
+    Onduty_ToTime VARCHAR(10) NOT NULL,
+    Onduty_Reason VARCHAR(500) NOT NULL DEFAULT '',
+    Onduty_Status VARCHAR(20) NOT NULL DEFAULT 'Pending',
+    From_Session VARCHAR(20) NOT NULL DEFAULT '',
+    To_Session VARCHAR(20) NOT NULL DEFAULT '',
+    Remarks VARCHAR(500) NOT NULL DEFAULT '',
+    Sanctioned_By INT NULL
+);
+
+-- Manual, mobile and on-duty time entries (the punches the attendance is built from).
+CREATE TABLE TA_Tbl_ManualTimeEntry (
+    ManualTimeEntry_Id INT AUTO_INCREMENT PRIMARY KEY,
+    EmployeeId VARCHAR(50) NOT NULL,
+    ManualEntryDate DATETIME NOT NULL,
+    InDate VARCHAR(20) NOT NULL DEFAULT '',
+    InTime VARCHAR(10) NOT NULL DEFAULT '',
+    InPunchType VARCHAR(20) NOT NULL DEFAULT '',
+    OutDate VARCHAR(20) NOT NULL DEFAULT '',
+    OutTime VARCHAR(10) NOT NULL DEFAULT '',
+    OutPunchType VARCHAR(20) NOT NULL DEFAULT '',
+    InReaderId INT NOT NULL DEFAULT 0,
+    OutReaderId INT NOT NULL DEFAULT 0,
+    Reason VARCHAR(500) NOT NULL DEFAULT '',
+    RouteId INT NOT NULL DEFAULT 0,
+    Status VARCHAR(20) NOT NULL DEFAULT '',
+    TimeStamp VARCHAR(50) NOT NULL DEFAULT '',
+    UserId INT NOT NULL DEFAULT 0,
+    YearSettings_Id VARCHAR(10) NOT NULL DEFAULT '',
+    IsOnDuty INT NOT NULL DEFAULT 0,
+    IsImported INT NOT NULL DEFAULT 0,
+    ShiftID VARCHAR(10) NOT NULL DEFAULT '',
+    ShiftDate VARCHAR(20) NOT NULL DEFAULT '',
+    Onduty_ID INT NULL,
+    Latitude VARCHAR(30) NOT NULL DEFAULT '',
+    Longitude VARCHAR(30) NOT NULL DEFAULT '',
+    Address VARCHAR(500) NOT NULL DEFAULT ''
+);
+
+-- Device punches.
+CREATE TABLE TA_Tbl_RawData (
+    RawData_Id INT AUTO_INCREMENT PRIMARY KEY,
+    CLK_CARDID VARCHAR(50) NOT NULL,
+    CLK_DEVICEID VARCHAR(50) NOT NULL,
+    CLK_DATE VARCHAR(30) NOT NULL,
+    CLK_TIME VARCHAR(10) NOT NULL,
+    CLK_TYPE VARCHAR(20) NOT NULL
 );
