@@ -597,7 +597,7 @@ public class LeaveApplicationEventData
                     {
                         DateTime today = DateTime.Now;
                         today = Convert.ToDateTime(today.ToShortDateString());
-                        LeaveEndDate = today.ToString(HttpContext.Current.Session["MDateFormat"].ToString());
+                        LeaveEndDate = today.ToString(objCommon.Select_DateandTimeFormat().Tables[0].Rows[0]["DateFormat"].ToString());
                         LeaveEndDate = objCommon.DateConvertion(strDateFormat, LeaveEndDate);
                     }
                     else
@@ -659,13 +659,13 @@ public class LeaveApplicationEventData
                 if (LeaveStartDate != "01/01/1900")
                 {
                     cls_Common objCommon = new cls_Common();
-                    string dateFormat = Convert.ToString(HttpContext.Current.Session["MDateFormat"]);
+                    string dateFormat = Convert.ToString(objCommon.Select_DateandTimeFormat().Tables[0].Rows[0]["DateFormat"]);
                     LeaveStartDate = objCommon.DateConvertion(dateFormat, LeaveStartDate);
                     if (LeaveEndDate == "01/01/1900")
                     {
                         DateTime today = DateTime.Now;
                         today = Convert.ToDateTime(today.ToShortDateString());
-                        LeaveEndDate = today.ToString(HttpContext.Current.Session["MDateFormat"].ToString());
+                        LeaveEndDate = today.ToString(dateFormat);
                         LeaveEndDate = objCommon.DateConvertion(dateFormat, LeaveEndDate);
                     }
                     else
