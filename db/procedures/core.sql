@@ -156,4 +156,107 @@ BEGIN
     VALUES (IFNULL(p_ApplicationId, 0), p_From, p_To, p_Cc, p_Subject, p_Body, p_Attachment, p_RaisedFrom);
 END //
 
+-- Shift of an employee (code) on year/month/day: 0 when none is allocated, -1 = weekly off.
+CREATE PROCEDURE Proc_TA_SelectShiftId(IN p_EmployeeCode VARCHAR(50), IN p_Year VARCHAR(4), IN p_Month VARCHAR(2), IN p_Day VARCHAR(2))
+BEGIN
+    DECLARE v_ShiftId INT DEFAULT 0;
+    SET v_ShiftId = IFNULL((SELECT a.Shift_Id FROM TA_Tbl_ShiftAllocation a WHERE a.Employee_Code_Id = p_EmployeeCode
+        AND a.ShiftDate = STR_TO_DATE(CONCAT(p_Year, '-', p_Month, '-', p_Day), '%Y-%m-%d')), 0);
+    SELECT v_ShiftId AS ShiftId;
+END //
+
+CREATE PROCEDURE Proc_TA_SelectTemporaryShiftId(IN p_EmployeeCode VARCHAR(50), IN p_Year VARCHAR(4), IN p_Month VARCHAR(2), IN p_Day VARCHAR(2))
+BEGIN
+    DECLARE v_ShiftId INT DEFAULT 0;
+    SET v_ShiftId = IFNULL((SELECT a.Shift_Id FROM TA_Tbl_TempShiftAllocation a WHERE a.Employee_Code_Id = p_EmployeeCode
+        AND a.ShiftDate = STR_TO_DATE(CONCAT(p_Year, '-', p_Month, '-', p_Day), '%Y-%m-%d')), 0);
+    SELECT v_ShiftId AS ShiftId;
+END //
+
+-- Shift of the day before FromDate ('A', leave after a weekly off) or after ToDate ('B'); temporary first.
+CREATE PROCEDURE Proc_TA_GetShiftIdBeforeAfterWeekOff(IN p_EmployeeId INT, IN p_FromDate DATETIME, IN p_ToDate DATETIME, IN p_Type VARCHAR(1))
+BEGIN
+    DECLARE v_Code VARCHAR(50);
+    DECLARE v_Date DATE;
+    DECLARE v_ShiftId INT;
+    SET v_Code = (SELECT e.Employee_Code_Id FROM TA_Tbl_Employee e WHERE e.Employee_Id = p_EmployeeId);
+    SET v_Date = IF(p_Type = 'A', DATE(p_FromDate) - INTERVAL 1 DAY, DATE(p_ToDate) + INTERVAL 1 DAY);
+    SET v_ShiftId = IFNULL(NULLIF((SELECT t.Shift_Id FROM TA_Tbl_TempShiftAllocation t
+        WHERE t.Employee_Code_Id = v_Code AND t.ShiftDate = v_Date), 0),
+        IFNULL((SELECT a.Shift_Id FROM TA_Tbl_ShiftAllocation a WHERE a.Employee_Code_Id = v_Code AND a.ShiftDate = v_Date), 0));
+    SELECT v_ShiftId AS ShiftId;
+END //
+
+-- Additional weekly offs of the employee's level (the date is not needed).
+CREATE PROCEDURE Proc_TA_GetAdditionalWeekOffByLevel(IN p_EmployeeCode VARCHAR(50), IN p_Date VARCHAR(30))
+BEGIN
+    SELECT w.Addl_WeekOff_Day, w.Addl_WeekOff_Week FROM TA_Tbl_AdditionalWeekOff w
+    JOIN TA_Tbl_Employee e ON e.LevelId = w.LevelId WHERE e.Employee_Code_Id = p_EmployeeCode;
+END //
+
+-- Global holidays (type G) on a date 'MM/dd/yyyy' for the employee's level, one of its parents, or every level (0).
+CREATE PROCEDURE Proc_TA_CheckDateForHoliday(IN p_Date VARCHAR(30), IN p_EmployeeCode VARCHAR(50))
+BEGIN
+    WITH RECURSIVE chain (id, Parent_Id, depth) AS (
+        SELECT l.id, l.Parent_Id, 0 FROM TA_Tbl_OrgLevels l
+        JOIN TA_Tbl_Employee e ON e.LevelId = l.id WHERE e.Employee_Code_Id = p_EmployeeCode
+        UNION ALL
+        SELECT l.id, l.Parent_Id, c.depth + 1 FROM TA_Tbl_OrgLevels l JOIN chain c ON l.id = c.Parent_Id WHERE c.depth < 50)
+    SELECT h.Holiday_Id, h.Holiday_Description, h.Holiday_FromDate, h.Holiday_ToDate FROM TA_Tbl_Holiday h
+    WHERE h.Holiday_Type = 'G' AND STR_TO_DATE(p_Date, '%m/%d/%Y') BETWEEN h.Holiday_FromDate AND h.Holiday_ToDate
+        AND (h.LevelId = 0 OR h.LevelId IN (SELECT c.id FROM chain c));
+END //
+
+-- Global holidays on a date, any level.
+CREATE PROCEDURE Proc_TA_HolidayRecursion(IN p_Date DATETIME)
+BEGIN
+    SELECT h.Holiday_Id, h.Holiday_Description FROM TA_Tbl_Holiday h
+    WHERE h.Holiday_Type = 'G' AND DATE(p_Date) BETWEEN h.Holiday_FromDate AND h.Holiday_ToDate;
+END //
+
+CREATE PROCEDURE Proc_TA_ShiftDetailsById(IN p_ShiftId INT)
+BEGIN
+    SELECT s.Shift_Id, s.Shift_Name, s.Shift_StartTime, s.Shift_EndTime, s.Shift_FirstHalf_StartTime, s.Shift_FirstHalf_EndTime,
+        s.Shift_SecondHalf_StartTime, s.Shift_SecondHalf_EndTime FROM TA_Tbl_Shift s WHERE s.Shift_Id = p_ShiftId;
+END //
+
+CREATE PROCEDURE Proc_TA_CheckShiftTime(IN p_ShiftId INT)
+BEGIN
+    SELECT s.Shift_StartTime AS shift_StartTime, s.Shift_EndTime AS shift_EndTime, s.Shift_FirstHalf_StartTime,
+        s.Shift_FirstHalf_EndTime, s.Shift_SecondHalf_StartTime, s.Shift_SecondHalf_EndTime
+    FROM TA_Tbl_Shift s WHERE s.Shift_Id = p_ShiftId;
+END //
+
+-- 'P': the holiday with that id. Else the holidays of that type (-1 = every id) of the year setting (0 = every one)
+-- for the level, the employee's level or one of its parents, or every level (0). Dates as 'MM/dd/yyyy'.
+CREATE PROCEDURE Proc_TA_SelectHoliday(IN p_Type VARCHAR(1), IN p_HolidayId INT, IN p_UserGroupName VARCHAR(50),
+    IN p_LevelId INT, IN p_YearSettingsId INT, IN p_ParentId INT, IN p_EmployeeId INT)
+BEGIN
+    WITH RECURSIVE chain (id, Parent_Id, depth) AS (
+        SELECT l.id, l.Parent_Id, 0 FROM TA_Tbl_OrgLevels l
+        WHERE l.id = p_LevelId OR l.id = (SELECT e.LevelId FROM TA_Tbl_Employee e WHERE e.Employee_Id = p_EmployeeId)
+        UNION ALL
+        SELECT l.id, l.Parent_Id, c.depth + 1 FROM TA_Tbl_OrgLevels l JOIN chain c ON l.id = c.Parent_Id WHERE c.depth < 50)
+    SELECT h.Holiday_Description, h.Holiday_Id, DATE_FORMAT(h.Holiday_FromDate, '%m/%d/%Y') AS Holiday_FromDate,
+        DATE_FORMAT(h.Holiday_ToDate, '%m/%d/%Y') AS Holiday_ToDate, h.Holiday_Type, h.YearSettings_Id, h.LevelId
+    FROM TA_Tbl_Holiday h
+    WHERE (p_Type = 'P' AND h.Holiday_Id = p_HolidayId)
+        OR (p_Type <> 'P' AND h.Holiday_Type = p_Type AND (p_HolidayId = -1 OR h.Holiday_Id = p_HolidayId)
+            AND (IFNULL(p_YearSettingsId, 0) = 0 OR h.YearSettings_Id = p_YearSettingsId)
+            AND (h.LevelId = 0 OR h.LevelId IN (SELECT c.id FROM chain c)))
+    ORDER BY h.Holiday_FromDate;
+END //
+
+-- Top levels (companies) of the levels a user group may see.
+CREATE PROCEDURE Proc_TA_GetParentLevelDetailsUsingGroupName(IN p_GroupName VARCHAR(50))
+BEGIN
+    WITH RECURSIVE chain (id, Parent_Id, depth) AS (
+        SELECT l.id, l.Parent_Id, 0 FROM TA_Tbl_OrgLevels l
+        JOIN TA_Tbl_UserGroupLevels gl ON gl.LevelId = l.id
+        JOIN TA_Tbl_UserGroup g ON g.GroupId = gl.GroupId WHERE g.GroupName = p_GroupName
+        UNION ALL
+        SELECT l.id, l.Parent_Id, c.depth + 1 FROM TA_Tbl_OrgLevels l JOIN chain c ON l.id = c.Parent_Id WHERE c.depth < 50)
+    SELECT DISTINCT l.id, l.name FROM chain c JOIN TA_Tbl_OrgLevels l ON l.id = c.id WHERE c.Parent_Id = 0 ORDER BY l.name, l.id;
+END //
+
 DELIMITER ;
