@@ -52,6 +52,42 @@ namespace TimeCheckMobileWcfService
             {
                 return new Base64QueryStringConverter();
             }
+
+            public override void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                base.ApplyDispatchBehavior(endpoint, endpointDispatcher);
+                endpointDispatcher.DispatchRuntime.MessageInspectors.Add(new RemoteEndpointInspector());
+            }
+        }
+
+        /// <summary>
+        /// Mono gives a GET request no RemoteEndpointMessageProperty (.NET does): it is added from
+        /// Mono's request context (Context.Request.ClientIPAddress / ClientPort)
+        /// </summary>
+        class RemoteEndpointInspector : IDispatchMessageInspector
+        {
+            public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
+            {
+                if (!request.Properties.ContainsKey(RemoteEndpointMessageProperty.Name) && OperationContext.Current != null)
+                {
+                    object context = Value(OperationContext.Current.RequestContext, "Context");
+                    object httpRequest = Value(context, "Request");
+                    if (httpRequest != null)
+                        request.Properties.Add(RemoteEndpointMessageProperty.Name, new RemoteEndpointMessageProperty(
+                            (string)Value(httpRequest, "ClientIPAddress"), (int)Value(httpRequest, "ClientPort")));
+                }
+                return null;
+            }
+
+            static object Value(object owner, string property)
+            {
+                PropertyInfo info = owner == null ? null : owner.GetType().GetProperty(property);
+                return info == null ? null : info.GetValue(owner, null);
+            }
+
+            public void BeforeSendReply(ref Message reply, object correlationState)
+            {
+            }
         }
 
         class Base64QueryStringConverter : QueryStringConverter
