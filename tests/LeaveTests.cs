@@ -120,6 +120,32 @@ namespace TimeCheckMobileWcfService.Tests
         }
 
         [Fact]
+        public void RestrictedHolidaysCompOffAndLopHaveTheirOwnBalances()
+        {
+            LeaveRows rows = new LeaveRows(service, "LvOther");
+            string may = rows.Start.AddMonths(2).ToString("yyyy-MM-dd"), day = rows.Start.AddMonths(2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            object holiday = service.Sql("INSERT INTO TA_Tbl_Holiday (Holiday_Type, Holiday_FromDate, Holiday_ToDate, Holiday_Description, YearSettings_Id, LevelId) "
+                + "SELECT 'Y', '" + may + "', '" + may + "', 'LvOtherRH', " + rows.Year + ", LevelId FROM TA_Tbl_Employee WHERE Employee_Id = " + rows.Id + "; SELECT LAST_INSERT_ID()");
+            service.Sql("INSERT INTO TA_Tbl_CompOffDays (Employee_Id, WorkedDate, NoOfDays) VALUES (" + rows.Id + ", '" + rows.Start.ToString("yyyy-MM-dd") + "', 1.5)");
+            string types = "LeaveType/json?EmployeeID=" + rows.Id + "&Leavefrom=" + day + "&Leaveto=" + day + "&YearSettingID=" + rows.Year + "&LeaveType=";
+            Assert.Contains("\"LeaveTypeId\":\"" + holiday + "\",\"LeaveTypeName\":\"LvOtherRH\",\"LeaveTypes\":\"Restricted Holiday\"", service.Get(types + "Restricted Holiday").Item2);
+            Assert.Contains("\"LeaveTypeId\":\"" + rows.Lop + "\",\"LeaveTypeName\":\"LOP\"", service.Get(types + "LOP").Item2);
+            Assert.Contains("\"NoofDaysLeave\":\"1.5\"", service.Get(types + "Comp Off").Item2);
+            string add = "LeaveApplicationAdd/json?EmployeeID=" + rows.Id + "&LeaveStartDate=" + day + "&LeaveEndDate=" + day + "&YearSettingID=" + rows.Year
+                + "&SessionFrom=Full day&SessionTo=Full day&TotalDays=1&Reason=Off&RemNoOfDays=1&LeaveType=";
+            Assert.Contains("\"ResponseCode\":\"1\"", service.Get(add + "Restricted Holiday&LeaveTypeId=" + holiday).Item2);
+            Assert.Contains("\"AlertMessage\":\"Msg_RestirctHolidays\"", service.Get(add + "Restricted Holiday&LeaveTypeId=" + holiday).Item2);
+            // the holiday taken (LeaveFacade.3.cs read the allowance from a DataSet nothing filled)
+            Assert.Contains("\"LeaveTypes\":\"Restricted Holiday\",\"NoofDaysLeave\":\"1\",\"StartDate\":\"" + day.Replace("/", "\\/"), service.Get("AvailableLeaves/json?EmployeeID="
+                + rows.Id + "&Leavefrom=" + day + "&Leaveto=" + day + "&LeaveType=Restricted Holiday&YearSettingID=" + rows.Year + "&LeaveTypeId=" + holiday).Item2);
+            Assert.Contains("\"ResponseCode\":\"1\"", service.Get(add.Replace(day, rows.Day(0)) + "LOP&LeaveTypeId=" + rows.Lop).Item2);
+            string quota = service.Get("LeaveQuotaDetails/json?EmployeeID=" + rows.Id + "&YearSettingID=" + rows.Year).Item2;
+            Assert.Contains("\"LOPTable\":[{\"LeaveType\":\"LOP\",\"NumberOfDays\":\"29\"}]", quota);
+            int allowed = Convert.ToInt32(service.Sql("SELECT RetrictedHolidays FROM TA_Tbl_YearSettings WHERE YearSettings_Id = " + rows.Year));
+            Assert.Contains("\"OtherTable\":[{\"LeaveType\":\"Restricted Holiday\",\"NumberOfDays\":\"" + (allowed - 1) + "\"},{\"LeaveType\":\"Comp Off\",\"NumberOfDays\":\"1.5\"}]", quota);
+        }
+
+        [Fact]
         public void NumberOfDaysAppliedLeavesOutWeeklyOffsAndHolidaysAndCountsHalfDays()
         {
             LeaveRows rows = new LeaveRows(service, "LvDays");

@@ -17,13 +17,14 @@ CREATE FUNCTION Fn_TA_LeavePolicyOn(p_EmpId INT, p_Date DATE) RETURNS INT READS 
 RETURN (SELECT LeavePolicy_Id FROM TA_Tbl_EmployeeLeavePolicy
     WHERE Employee_Id = p_EmpId AND p_Date BETWEEN FromDate AND ToDate ORDER BY FromDate DESC LIMIT 1) //
 
--- Remaining days of a leave type in a year: quota - availed - days of applications still pending.
+-- Remaining days of a leave type in a year: quota - availed - days of applications still pending
+-- (LOP days are not kept in the year closure: approved LOP applications count too).
 CREATE FUNCTION Fn_TA_LeaveRemaining(p_EmpId INT, p_TypeId INT, p_YearId INT) RETURNS DOUBLE READS SQL DATA
 RETURN COALESCE((SELECT Quota - Availed FROM TA_Tbl_YearClosure
         WHERE Employee_Id = p_EmpId AND LeaveType_Id = p_TypeId AND YearSettings_Id = p_YearId), 0)
     - COALESCE((SELECT SUM(NumberOfDays) FROM TA_Tbl_LeaveApplication
-        WHERE Employee_Id = p_EmpId AND LeaveType_Id = p_TypeId AND YearSettings_Id = p_YearId
-        AND Type IN ('Leave', 'LOP') AND Status IN ('Pending', 'Forwarded')), 0) //
+        WHERE Employee_Id = p_EmpId AND LeaveType_Id = p_TypeId AND YearSettings_Id = p_YearId AND Type IN ('Leave', 'LOP')
+        AND (Status IN ('Pending', 'Forwarded') OR (Type = 'LOP' AND Status = 'Approved'))), 0) //
 
 -- Quota per leave type (LeaveType_id -1 = all): `Leave Type`, `Number of Days`; or RemainingNoOfLeaves for one type.
 CREATE PROCEDURE Proc_TA_GetRemainingNumberOfLeavesForSuccessiveYear(IN p_EmpId INT, IN p_TypeId INT, IN p_YearId INT)
@@ -45,7 +46,8 @@ BEGIN
     ORDER BY t.LeaveType_Id;
 END //
 
--- Restricted holidays: with -1 the days left of the year's allowance; with a holiday id the ones taken.
+-- Restricted holidays: with -1 the days left of the year's allowance; else each restricted holiday of the year
+-- for the employee's level (or its parents, or every level) with the days taken on it.
 CREATE PROCEDURE Proc_TA_GetNumberOfHolidaysTaken(IN p_EmpId INT, IN p_HolidayId INT, IN p_YearId INT)
 BEGIN
     IF p_HolidayId = -1 THEN
@@ -54,10 +56,17 @@ BEGIN
                 AND a.Type = 'Restricted Holiday' AND a.YearSettings_Id = p_YearId AND a.Status <> 'Rejected') AS DOUBLE) AS NumberofDays
         FROM TA_Tbl_YearSettings y WHERE y.YearSettings_Id = p_YearId;
     ELSE
-        SELECT h.Holiday_Description AS `Restricted Holiday`, a.NumberOfDays AS NumberofDays, a.NumberOfDays AS HolidaysTaken,
-            h.Holiday_Id AS holiday_Id, h.Holiday_FromDate, h.Holiday_ToDate
-        FROM TA_Tbl_LeaveApplication a JOIN TA_Tbl_Holiday h ON h.Holiday_Id = a.LeaveType_Id
-        WHERE a.Employee_Id = p_EmpId AND a.Type = 'Restricted Holiday' AND a.YearSettings_Id = p_YearId AND a.Status <> 'Rejected';
+        WITH RECURSIVE chain (id, Parent_Id, depth) AS (
+            SELECT l.id, l.Parent_Id, 0 FROM TA_Tbl_OrgLevels l JOIN TA_Tbl_Employee e ON e.LevelId = l.id WHERE e.Employee_Id = p_EmpId
+            UNION ALL
+            SELECT l.id, l.Parent_Id, c.depth + 1 FROM TA_Tbl_OrgLevels l JOIN chain c ON l.id = c.Parent_Id WHERE c.depth < 50)
+        SELECT h.Holiday_Description AS `Restricted Holiday`, h.Holiday_Id AS holiday_Id,
+            DATE_FORMAT(h.Holiday_FromDate, '%m/%d/%Y') AS Holiday_FromDate, DATE_FORMAT(h.Holiday_ToDate, '%m/%d/%Y') AS Holiday_ToDate,
+            CAST(COALESCE((SELECT SUM(a.NumberOfDays) FROM TA_Tbl_LeaveApplication a WHERE a.Employee_Id = p_EmpId
+                AND a.Type = 'Restricted Holiday' AND a.LeaveType_Id = h.Holiday_Id AND a.Status <> 'Rejected'), 0) AS DOUBLE) AS HolidaysTaken
+        FROM TA_Tbl_Holiday h
+        WHERE h.Holiday_Type = 'Y' AND h.YearSettings_Id = p_YearId AND (h.LevelId = 0 OR h.LevelId IN (SELECT c.id FROM chain c))
+        ORDER BY h.Holiday_FromDate;
     END IF;
 END //
 

@@ -145,7 +145,7 @@ namespace TimeCheckMobileWcfService.Contracts
 
         public static DataSet LoadAvailableRHdays(int Employee_ID, int LeaveTypeId, int intYearSettingId,string strDateFormat)
         {
-            DataSet dsAvailableHolidays = new DataSet();
+            DataSet dsAvailableHolidays = objLeaveApplicationEventData.GetMaximumNoOfHolidays(intYearSettingId);
             DataSet dsNoOfHolidaysTaken = new DataSet();
             string strFromDate = string.Empty;
             string strToDate = string.Empty;
