@@ -390,3 +390,142 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- Licensed ("Angler") branch of LeaveApplicationAdd (page 185): reached only when the licence lists the page.
+DELIMITER //
+
+CREATE PROCEDURE Proc_TA_SelectLeaveTypesOfEmployees_Angler(IN p_EmpId INT)
+BEGIN
+    SELECT DISTINCT t.LeaveType_Id AS LeaveType_id, t.LeaveType, t.LeaveDescription
+    FROM TA_Tbl_EmployeeLeavePolicy p JOIN TA_Tbl_LeavePolicyDetails d ON d.LeavePolicy_Id = p.LeavePolicy_Id
+        JOIN TA_Tbl_LeaveType t ON t.LeaveType_Id = d.LeaveType_Id
+    WHERE p.Employee_Id = p_EmpId AND t.Category = 'Leave';
+END //
+
+CREATE PROCEDURE Proc_TA_GetLOPLeaveTypeDetails_Angler(IN p_EmpId INT)
+BEGIN
+    SELECT DISTINCT t.LeaveType_Id AS LeaveType_id, t.LeaveType
+    FROM TA_Tbl_EmployeeLeavePolicy p JOIN TA_Tbl_LeavePolicyDetails d ON d.LeavePolicy_Id = p.LeavePolicy_Id
+        JOIN TA_Tbl_LeaveType t ON t.LeaveType_Id = d.LeaveType_Id
+    WHERE p.Employee_Id = p_EmpId AND t.Category = 'LOP';
+END //
+
+-- Comp-off days left in the current year setting.
+CREATE PROCEDURE Proc_TA_GetCompOffDays_Angler(IN p_EmpId INT)
+BEGIN
+    DECLARE y INT DEFAULT (SELECT YearSettings_Id FROM TA_Tbl_YearSettings WHERE CURDATE() BETWEEN FromDate AND ToDate LIMIT 1);
+    CALL Proc_TA_GetCompOffDays(p_EmpId, y, DATE_FORMAT(CURDATE(), '%Y/%m/%d'));
+END //
+
+CREATE PROCEDURE Proc_TA_GetLeaveTypeDetailsById(IN p_Id INT, IN p_Group VARCHAR(50))
+BEGIN
+    SELECT t.LeaveType, t.LeaveDescription, t.Category FROM TA_Tbl_LeaveType t WHERE t.LeaveType_Id = p_Id;
+END //
+
+CREATE PROCEDURE Proc_TA_CheckLeavePolicyDatesExists_Angler(IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40))
+BEGIN
+    CALL Proc_TA_CheckLeavePolicyDatesExists(p_EmpId, p_From, p_To, 0);
+END //
+
+CREATE PROCEDURE Proc_TA_SelectSuccessiveDates(IN p_LevelId INT)
+BEGIN
+    SELECT COALESCE(MAX(y.NoOfSuccessiveDaysInYear), 0) AS NoOfSuccessiveDaysInYear
+    FROM TA_Tbl_YearSettings y WHERE CURDATE() BETWEEN y.FromDate AND y.ToDate;
+END //
+
+-- Hours worked on a Saturday under the employee's policy (8 when none).
+CREATE PROCEDURE Proc_TA_GetSaturday_WorkHrs(IN p_EmpId INT)
+BEGIN
+    SELECT COALESCE((SELECT p.Sat_WorkHrs FROM TA_Tbl_LeavePolicy p WHERE p.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, CURDATE())), 8) AS Sat_WorkHrs;
+END //
+
+CREATE PROCEDURE Proc_TA_SelectEmployeeSatDetails(IN p_EmpId INT, IN p_ToDate DATETIME)
+BEGIN
+    SELECT CAST(COALESCE((SELECT p.Sat_WorkHrs FROM TA_Tbl_LeavePolicy p
+        WHERE p.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, DATE(p_ToDate))), 8) AS DOUBLE) AS Sat_WorkHrs;
+END //
+
+-- Most leave days of the type in a month under the policy (0 = no limit).
+CREATE PROCEDURE Proc_TA_SelectMaxDayMonth(IN p_EmpId INT, IN p_TypeId INT, IN p_From VARCHAR(40), IN p_IsAccumulated TINYINT(1), IN p_AppId INT)
+BEGIN
+    SELECT CAST(COALESCE((SELECT d.MaxDaysInMonth FROM TA_Tbl_LeavePolicyDetails d WHERE d.LeaveType_Id = p_TypeId
+        AND d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From))), 0) AS DOUBLE) AS MaxDays;
+END //
+
+-- Days of the type applied for (not rejected) in the month of the leave, other than the application itself.
+CREATE PROCEDURE Proc_TA_GetLeaveTakenInMonth(IN p_EmpId VARCHAR(20), IN p_TypeId VARCHAR(20), IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_AppId INT)
+BEGIN
+    DECLARE f DATE DEFAULT Fn_TA_LeaveDate(p_From);
+    SELECT CAST(COALESCE(SUM(a.NumberOfDays), 0) AS DOUBLE) AS LeaveTaken FROM TA_Tbl_LeaveApplication a
+    WHERE a.Employee_Id = CAST(p_EmpId AS INT) AND a.LeaveType_Id = CAST(p_TypeId AS INT) AND a.Status <> 'Rejected'
+        AND a.LeaveApplication_Id <> p_AppId AND YEAR(a.Leave_FromDate) = YEAR(f) AND MONTH(a.Leave_FromDate) = MONTH(f);
+END //
+
+-- Clash on half days, other than the application itself.
+CREATE PROCEDURE Proc_TA_CheckLeaveApplication_Angler(IN p_AppId INT, IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40),
+    IN p_SessionFrom VARCHAR(20), IN p_SessionTo VARCHAR(20))
+BEGIN
+    DECLARE s INT DEFAULT TO_DAYS(Fn_TA_LeaveDate(p_From)) * 2 + (p_SessionFrom LIKE 'Second%');
+    DECLARE e INT DEFAULT TO_DAYS(Fn_TA_LeaveDate(p_To)) * 2 + IF(p_SessionTo LIKE 'First%', 0, 1);
+    DECLARE n INT;
+    SELECT COUNT(*) INTO n FROM TA_Tbl_LeaveApplication
+    WHERE Employee_Id = p_EmpId AND Status <> 'Rejected' AND LeaveApplication_Id <> p_AppId
+        AND TO_DAYS(Leave_FromDate) * 2 + (Leave_SessionFrom LIKE 'Second%') <= e
+        AND TO_DAYS(Leave_ToDate) * 2 + IF(Leave_SessionTo LIKE 'First%', 0, 1) >= s;
+    SELECT n AS CS;
+END //
+
+-- Applications (not rejected) already on a Saturday of the dates.
+CREATE PROCEDURE Proc_TA_CheckLeaveApplicationAlreadyExistsOnSat(IN p_AppId INT, IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40),
+    IN p_SessionFrom VARCHAR(20), IN p_SessionTo VARCHAR(20))
+BEGIN
+    DECLARE n INT;
+    SELECT COUNT(*) INTO n FROM TA_Tbl_LeaveApplication
+    WHERE Employee_Id = p_EmpId AND Status <> 'Rejected' AND LeaveApplication_Id <> p_AppId
+        AND Leave_FromDate <= Fn_TA_LeaveDate(p_To) AND Leave_ToDate >= Fn_TA_LeaveDate(p_From)
+        AND (DAYOFWEEK(Leave_FromDate) = 7 OR DAYOFWEEK(Leave_ToDate) = 7 OR DATEDIFF(Leave_ToDate, Leave_FromDate) >= 6
+            OR DAYOFWEEK(Leave_ToDate) < DAYOFWEEK(Leave_FromDate));
+    SELECT n AS CS;
+END //
+
+CREATE PROCEDURE Proc_TA_CheckLeaveOnSameDay(IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40))
+BEGIN
+    SELECT Permission_Date FROM TA_Tbl_Permission WHERE Employee_Id = p_EmpId AND Status <> 'Rejected'
+        AND Permission_Date BETWEEN Fn_TA_LeaveDate(p_From) AND Fn_TA_LeaveDate(p_To);
+END //
+
+-- Leave applications (not rejected) on the day before or after a leave.
+CREATE PROCEDURE Proc_TA_RecursionLeaveDays(IN p_EmpId INT, IN p_Previous DATETIME, IN p_Next DATETIME)
+BEGIN
+    SELECT a.NumberOfDays AS NoOfDays, a.Type, Fn_TA_LeaveTypeName(a.Type, a.LeaveType_Id) AS LeaveType
+    FROM TA_Tbl_LeaveApplication a WHERE a.Employee_Id = p_EmpId AND a.Status <> 'Rejected'
+        AND (DATE(p_Previous) BETWEEN a.Leave_FromDate AND a.Leave_ToDate OR DATE(p_Next) BETWEEN a.Leave_FromDate AND a.Leave_ToDate);
+END //
+
+CREATE PROCEDURE Proc_TA_InsertLeaveApplicationMaster(IN p_EmpId INT, IN p_ApplicationDate VARCHAR(40), IN p_Reason VARCHAR(500),
+    IN p_auEmpId VARCHAR(20), IN p_YearId VARCHAR(20), IN p_Status VARCHAR(20), IN p_IntimationType VARCHAR(1), IN p_CcMail VARCHAR(200),
+    IN p_AvailedYear DECIMAL(6,2), IN p_AvailedMonth DECIMAL(6,2))
+BEGIN
+    INSERT INTO TA_Tbl_LeaveApplicationMaster (Employee_Id, Leave_ApplicationDate, Reason, YearSettings_Id, Status, IntimationType,
+        CCMail, LeaveAvailedYear, LeaveAvailedMonth)
+    VALUES (p_EmpId, COALESCE(Fn_TA_LeaveDate(p_ApplicationDate), CURDATE()), p_Reason, NULLIF(p_YearId, ''),
+        IF(COALESCE(p_Status, '') = '', 'Pending', p_Status), COALESCE(p_IntimationType, 'P'), COALESCE(p_CcMail, ''),
+        COALESCE(p_AvailedYear, 0), COALESCE(p_AvailedMonth, 0));
+    SELECT CAST(LAST_INSERT_ID() AS INT) AS LeaveApplicationMaster_Id;
+END //
+
+-- Insert under a master application; answers the employee's level.
+CREATE PROCEDURE Proc_TA_InsertLeaveApplication_Angler(IN p_MasterId INT, IN p_EmpId INT, IN p_ApplicationDate VARCHAR(40), IN p_TypeId INT,
+    IN p_Type VARCHAR(30), IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_SessionFrom VARCHAR(20), IN p_SessionTo VARCHAR(20),
+    IN p_Days DECIMAL(6,2), IN p_Reason VARCHAR(500), IN p_IsBorrow INT, IN p_auEmpId VARCHAR(20), IN p_YearId VARCHAR(20),
+    IN p_Status VARCHAR(20), IN p_IntimationType VARCHAR(1), IN p_CcMail VARCHAR(200), IN p_InformTo VARCHAR(200))
+BEGIN
+    INSERT INTO TA_Tbl_LeaveApplication (LeaveApplicationMaster_Id, Employee_Id, LeaveType_Id, Type, Leave_ApplicationDate, Leave_FromDate,
+        Leave_ToDate, Leave_SessionFrom, Leave_SessionTo, NumberOfDays, Reason, Status, IsBorrow, YearSettings_Id, IntimationType, CCMail, InformTo)
+    VALUES (p_MasterId, p_EmpId, p_TypeId, p_Type, COALESCE(Fn_TA_LeaveDate(p_ApplicationDate), CURDATE()), Fn_TA_LeaveDate(p_From),
+        Fn_TA_LeaveDate(p_To), p_SessionFrom, p_SessionTo, p_Days, p_Reason, IF(COALESCE(p_Status, '') = '', 'Pending', p_Status),
+        p_IsBorrow <> 0, NULLIF(p_YearId, ''), COALESCE(p_IntimationType, 'P'), COALESCE(p_CcMail, ''), COALESCE(p_InformTo, ''));
+    SELECT e.LevelId FROM TA_Tbl_Employee e WHERE e.Employee_Id = p_EmpId;
+END //
+
+DELIMITER ;
