@@ -79,10 +79,6 @@ namespace TimeCheckMobileWcfService.Contracts
                     smsg.Credentials = new System.Net.NetworkCredential(ConfigurationManager.AppSettings.Get("MailAuthenticateUser"),
                         Cryptographys.Cryptography.Decrypt(ConfigurationManager.AppSettings.Get("MailAuthenticatePassword"), "DECRYPTION_KEY_PLACEHOLDER"));
                 }
-                else
-                {
-                    smsg.UseDefaultCredentials = true;
-                }
                 smsg.Send(emailMsg);
                 return 1000;
             }
