@@ -10,6 +10,20 @@ BEGIN
     RETURN STR_TO_DATE(p_Date, '%m/%d/%Y');
 END //
 
+-- 1 when the level is p_Ancestor or lies under it ('' or 0 = every level).
+CREATE FUNCTION Fn_TA_ApprovalLevelUnder(p_LevelId INT, p_Ancestor VARCHAR(20)) RETURNS INT READS SQL DATA
+BEGIN
+    DECLARE v_Id INT DEFAULT p_LevelId;
+    DECLARE v_Seq INT DEFAULT 0;
+    IF IFNULL(p_Ancestor, '') IN ('', '0') THEN RETURN 1; END IF;
+    WHILE v_Id IS NOT NULL AND v_Id <> 0 AND v_Seq < 50 DO
+        IF v_Id = p_Ancestor THEN RETURN 1; END IF;
+        SET v_Id = (SELECT l.Parent_Id FROM TA_Tbl_OrgLevels l WHERE l.id = v_Id);
+        SET v_Seq = v_Seq + 1;
+    END WHILE;
+    RETURN 0;
+END //
+
 -- Leave applications of the approver's employees (reporting-to or sanction authority), all for SuperAdmin.
 -- Dates 01/01/1900 or none leave that side open; LevelId/ParentId '' or 0 are every level.
 CREATE PROCEDURE Proc_TA_ApprovalLeaveList(IN p_EmpId INT, IN p_LevelId VARCHAR(20), IN p_Status VARCHAR(20),
@@ -31,8 +45,7 @@ BEGIN
       AND (IFNULL(p_SwipeCard, '') = '' OR e.SwipeCardNo = p_SwipeCard)
       AND (IFNULL(p_Name, '') = '' OR e.Employee_FirstName LIKE CONCAT('%', p_Name, '%'))
       AND (IFNULL(p_Code, '') = '' OR e.Employee_Code_Id LIKE CONCAT('%', p_Code, '%'))
-      AND (IFNULL(p_LevelId, '') IN ('', '0') OR e.LevelId = p_LevelId OR ol.Parent_Id = p_LevelId)
-      AND (IFNULL(p_ParentId, 0) = 0 OR e.LevelId = p_ParentId OR ol.Parent_Id = p_ParentId)
+      AND Fn_TA_ApprovalLevelUnder(e.LevelId, p_LevelId) = 1 AND Fn_TA_ApprovalLevelUnder(e.LevelId, p_ParentId) = 1
       AND (IFNULL(p_Category, 0) = 0 OR e.CategoryId = p_Category)
     ORDER BY la.Leave_FromDate, la.LeaveApplication_Id;
 END //
@@ -122,8 +135,7 @@ BEGIN
       AND (IFNULL(p_Name, '') = '' OR e.Employee_FirstName LIKE CONCAT('%', p_Name, '%'))
       AND (IFNULL(p_SwipeCard, '') = '' OR e.SwipeCardNo = p_SwipeCard)
       AND (IFNULL(p_Grade, '') IN ('', '0') OR e.Grade_Level = p_Grade)
-      AND (IFNULL(p_LevelId, '') IN ('', '0') OR e.LevelId = p_LevelId OR ol.Parent_Id = p_LevelId)
-      AND (IFNULL(p_ParentId, 0) = 0 OR e.LevelId = p_ParentId OR ol.Parent_Id = p_ParentId)
+      AND Fn_TA_ApprovalLevelUnder(e.LevelId, p_LevelId) = 1 AND Fn_TA_ApprovalLevelUnder(e.LevelId, p_ParentId) = 1
     ORDER BY x.OTDate, x.ExtraTime_Id;
 END //
 
