@@ -13,7 +13,7 @@ namespace TimeCheckMobileWcfService.Tests
     {
         readonly ServiceFixture service;
         public readonly string Prefix;
-        public readonly int Year = DateTime.Now.Year, YearId, Level, R, S, E1, E2, Outsider;
+        public readonly int Year = DateTime.Now.Year, YearId, Level, Group, R, S, E1, E2, Outsider;
 
         public ApprovalTeam(ServiceFixture service, string prefix)
         {
@@ -21,12 +21,12 @@ namespace TimeCheckMobileWcfService.Tests
             Prefix = prefix;
             YearId = Id("SELECT YearSettings_Id FROM TA_Tbl_YearSettings WHERE CURDATE() BETWEEN FromDate AND ToDate");
             Level = Id("INSERT INTO TA_Tbl_OrgLevels (name) VALUES ('" + prefix + "Level'); SELECT LAST_INSERT_ID()");
-            int group = Id("INSERT INTO TA_Tbl_UserGroup (GroupName) VALUES ('Manager'); SELECT LAST_INSERT_ID()");
-            R = Employee("R", group, 0, 0);
-            S = Employee("S", group, 0, 0);
-            E1 = Employee("E1", group, R, S);
-            E2 = Employee("E2", group, R, S);
-            Outsider = Employee("O", group, Employee("X", group, 0, 0), 0);
+            Group = Id("INSERT INTO TA_Tbl_UserGroup (GroupName) VALUES ('Manager'); SELECT LAST_INSERT_ID()");
+            R = Employee("R", Group, 0, 0);
+            S = Employee("S", Group, 0, 0);
+            E1 = Employee("E1", Group, R, S);
+            E2 = Employee("E2", Group, R, S);
+            Outsider = Employee("O", Group, Employee("X", Group, 0, 0), 0);
         }
 
         int Id(string sql)
@@ -55,6 +55,23 @@ namespace TimeCheckMobileWcfService.Tests
             return Id("INSERT INTO TA_Tbl_ExtraTime (Employee_Id, OTDate, ApplicationDate, InTime, OutTime, HrsWork, DayWorked, Reason, "
                 + "OverTimeStatus) VALUES (" + employee + ", '" + Year + "-" + day + "', '" + Year + "-" + day + "', '09:00 AM', '05:00 PM', "
                 + "'08:00', 'Sunday', 'Release', '" + status + "'); SELECT LAST_INSERT_ID()");
+        }
+
+        /// <summary>A leave type with a quota of this year for the employees</summary>
+        public int LeaveType(decimal quota, params int[] employees)
+        {
+            int type = Id("INSERT INTO TA_Tbl_LeaveType (LeaveType, LeaveDescription) VALUES ('CL', 'Casual'); SELECT LAST_INSERT_ID()");
+            foreach (int employee in employees)
+                service.Sql("INSERT INTO TA_Tbl_YearClosure (Employee_Id, LeaveType_Id, YearSettings_Id, Quota) VALUES (" + employee + ", "
+                    + type + ", " + YearId + ", " + quota + ")");
+            return type;
+        }
+
+        /// <summary>Availed and borrowed days of the year closure</summary>
+        public string Balance(int employee, int type)
+        {
+            return Convert.ToString(service.Sql("SELECT CONCAT(Availed, '/', Borrowed) FROM TA_Tbl_YearClosure WHERE Employee_Id = "
+                + employee + " AND LeaveType_Id = " + type + " AND YearSettings_Id = " + YearId));
         }
 
         public string Status(int leaveApplicationId)
@@ -131,6 +148,98 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Contains(Id(mine), body);
             Assert.Contains(Id(other), body);
             Assert.Equal(2, body.Split(new[] { "\"LeaveId\"" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void GetLeaveApprovalDetailsApprovesWithRemarksAndRejectGivesTheDaysBack()
+        {
+            var team = new ApprovalTeam(service, "ApvOne");
+            int type = team.LeaveType(10, team.E1);
+            int a = team.Leave(team.E1, "03-02", "03-03", 2, "Pending", type);
+
+            var answer = service.Get("GetLeaveApprovalDetails/json?empApprovalAutoID=" + team.S + "&LeaveApplication_Id=" + a
+                + "&Remarks=Enjoy&status=Approved");
+            Assert.Equal(HttpStatusCode.OK, answer.Item1);
+            Assert.Equal("{\"Approved\":0,\"borrowMessage\":\"Alert_LeaveSanctionApplicationSaved\",\"forward\":0,\"pending\":0}", answer.Item2);
+            Assert.Equal("Approved", team.Status(a));
+            Assert.Equal("Enjoy", service.Sql("SELECT Remarks FROM TA_Tbl_LeaveApplication WHERE LeaveApplication_Id = " + a));
+            Assert.Equal("2.00/0.00", team.Balance(team.E1, type));
+            Assert.Equal(team.S, Convert.ToInt32(service.Sql("SELECT Emp_Id FROM TA_Tbl_LeaveApplicationConversation WHERE LeaveApplication_Id = " + a)));
+            Assert.Contains(service.Mails(), m => m.Contains("ApvOneE1@localhost") && m.Contains("is Approved") && m.Contains("Enjoy"));
+
+            service.Get("GetLeaveApprovalDetails/json?empApprovalAutoID=" + team.S + "&LeaveApplication_Id=" + a + "&Remarks=Cancelled&status=Rejected");
+            Assert.Equal("Rejected", team.Status(a));
+            Assert.Equal("0.00/0.00", team.Balance(team.E1, type));
+        }
+
+        [Fact]
+        public void ABorrowedLeaveIsApprovedOnlyOnceTheYearsQuotaIsUsedAndThenCannotBeUndoneUnderIt()
+        {
+            var team = new ApprovalTeam(service, "ApvBorrow");
+            int type = team.LeaveType(2, team.E1);
+            int borrowed = team.Leave(team.E1, "12-01", "12-02", 2, "Pending", type);
+            service.Sql("UPDATE TA_Tbl_LeaveApplication SET IsBorrow = 1 WHERE LeaveApplication_Id = " + borrowed);
+            string approve = "GetLeaveApprovalDetails/json?empApprovalAutoID=" + team.S + "&LeaveApplication_Id=" + borrowed + "&Remarks=&status=Approved";
+
+            Assert.Contains("Msg_Currentyearquotaavailableforthisleavetype", service.Get(approve).Item2);
+            int current = team.Leave(team.E1, "03-02", "03-03", 2, "Pending", type);
+            service.Get("GetLeaveApprovalDetails/json?empApprovalAutoID=" + team.S + "&LeaveApplication_Id=" + current + "&Remarks=&status=Approved");
+            Assert.Equal("Pending", team.Status(borrowed));
+            Assert.Contains("Alert_LeaveSanctionApplicationSaved", service.Get(approve).Item2);
+            Assert.Equal("Approved", team.Status(borrowed));
+            Assert.Equal("2.00/2.00", team.Balance(team.E1, type));
+            // the year's own leave cannot be rejected while the borrowed one stands
+            Assert.Contains("Msg_BorrowLeavesareavailabletoapprovereject", service.Get("GetLeaveApprovalDetails/json?empApprovalAutoID="
+                + team.S + "&LeaveApplication_Id=" + current + "&Remarks=&status=Rejected").Item2);
+            Assert.Equal("Approved", team.Status(current));
+        }
+
+        [Fact]
+        public void GetbulkLeaveApprovalDetailsForwardsThenApprovesSeveralApplications()
+        {
+            var team = new ApprovalTeam(service, "ApvBulk");
+            int type = team.LeaveType(10, team.E1, team.E2);
+            int a1 = team.Leave(team.E1, "03-02", "03-03", 2, "Pending", type), a2 = team.Leave(team.E2, "03-04", "03-04", 1, "Pending", type);
+            int untouched = team.Leave(team.E1, "05-04", "05-04", 1, "Pending", type);
+            string ids = a1 + "," + a2;
+
+            var answer = service.Get("GetbulkLeaveApprovalDetails/json?empApprovalAutoID=" + team.R + "&LeaveApplication_Id=" + ids
+                + "&Remarks=Ok&usergroup=Manager&calledBy=Save");
+            Assert.Equal(HttpStatusCode.OK, answer.Item1);
+            Assert.Equal("{\"Approved\":0,\"borrowMessage\":\"Alert_LeaveSanctionApplicationSaved\",\"forward\":0,\"pending\":0}", answer.Item2);
+            Assert.Equal("Forwarded", team.Status(a1));
+            Assert.Equal("Forwarded", team.Status(a2));
+            Assert.Equal("0.00/0.00", team.Balance(team.E1, type));
+
+            service.Get("GetbulkLeaveApprovalDetails/json?empApprovalAutoID=" + team.S + "&LeaveApplication_Id=" + ids + "&Remarks=Ok&usergroup=Manager&calledBy=Save");
+            Assert.Equal("Approved", team.Status(a1));
+            Assert.Equal("Approved", team.Status(a2));
+            Assert.Equal("Pending", team.Status(untouched));
+            Assert.Equal("2.00/0.00", team.Balance(team.E1, type));
+            Assert.Equal("1.00/0.00", team.Balance(team.E2, type));
+            Assert.Contains(service.Mails(), m => m.Contains("ApvBulkE2@localhost") && m.Contains("is Approved"));
+        }
+
+        [Fact]
+        public void InBulkTheOneWhoIsBothApprovesOthersChangeNothingAGroupNotByReportsForwardsAndRejectRejects()
+        {
+            var team = new ApprovalTeam(service, "ApvWho");
+            int plainGroup = Convert.ToInt32(service.Sql("INSERT INTO TA_Tbl_UserGroup (GroupName, ReportsBasedOn) VALUES ('Admin', 0); SELECT LAST_INSERT_ID()"));
+            int boss = team.Employee("B", plainGroup, 0, 0), both = team.Employee("Both", team.Group, 0, 0);
+            int byBoth = team.Leave(team.Employee("E3", team.Group, both, both), "03-02", "03-02", 1);
+            int byBoss = team.Leave(team.Employee("E4", team.Group, 0, boss), "03-02", "03-02", 1);
+            int byOutsider = team.Leave(team.E1, "03-03", "03-03", 1), rejected = team.Leave(team.E2, "03-04", "03-04", 1);
+            Func<int, int, string, string> bulk = (approver, id, calledBy) => service.Get("GetbulkLeaveApprovalDetails/json?empApprovalAutoID="
+                + approver + "&LeaveApplication_Id=" + id + "&Remarks=&usergroup=Manager&calledBy=" + calledBy).Item2;
+
+            bulk(both, byBoth, "Save");
+            Assert.Equal("Approved", team.Status(byBoth));
+            bulk(boss, byBoss, "Save");
+            Assert.Equal("Forwarded", team.Status(byBoss));
+            bulk(team.Outsider, byOutsider, "Save");
+            Assert.Equal("Pending", team.Status(byOutsider));
+            bulk(team.R, rejected, "Reject");
+            Assert.Equal("Rejected", team.Status(rejected));
         }
 
         [Fact]

@@ -95,6 +95,22 @@ BEGIN
     WHERE LeaveApplication_Id = p_Id;
 END //
 
+-- The approver's comment on the application (CommentsBy is the approver's id when unlicensed).
+CREATE PROCEDURE Proc_TA_UpdateLeaveApplicationConversation(IN p_Id INT, IN p_Status VARCHAR(20), IN p_CommentsBy INT,
+    IN p_Remarks VARCHAR(500), IN p_EmpId INT)
+BEGIN
+    INSERT INTO TA_Tbl_LeaveApplicationConversation (LeaveApplication_Id, Emp_Id, CommentsBy, Comments, Status)
+    VALUES (p_Id, p_EmpId, p_CommentsBy, IFNULL(p_Remarks, ''), p_Status);
+END //
+
+-- Days of the current year's quota of this leave type not yet availed (2-value callers; see the report on §1.11).
+CREATE PROCEDURE Proc_TA_GetRemainingNumberOfLeaves(IN p_EmpId INT, IN p_LeaveTypeId INT)
+BEGIN
+    SELECT CAST(IFNULL(SUM(c.Quota - c.Availed), 0) AS DOUBLE) AS RemainingNoOfLeaves
+    FROM TA_Tbl_YearClosure c JOIN TA_Tbl_YearSettings y ON y.YearSettings_Id = c.YearSettings_Id
+    WHERE c.Employee_Id = p_EmpId AND c.LeaveType_Id = p_LeaveTypeId AND CURDATE() BETWEEN y.FromDate AND y.ToDate;
+END //
+
 -- Borrowed (next-year quota) applications of this employee and leave type still standing.
 CREATE PROCEDURE Proc_TA_CheckBorrowLeaveExists(IN p_From VARCHAR(30), IN p_To VARCHAR(30), IN p_LeaveTypeId INT,
     IN p_EmpId INT)

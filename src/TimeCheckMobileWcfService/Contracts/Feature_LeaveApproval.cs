@@ -280,6 +280,7 @@ namespace TimeCheckMobileWcfService.Contracts
                             Skobotsupport = Convert.ToString(dt.Rows[0]["IsBorrow"]);
                             string str = Convert.ToString(dt.Rows[0]["Type"]);
                             int YearSettings_Id = Convert.ToInt16(dt.Rows[0]["YearSettings_Id"]);
+                            intParent1 = Convert.ToInt32(dt.Rows[0]["LeaveType_Id"]);
 
                             DataSet dslSSA = new DataSet();
                             DataSet dslPT = new DataSet();
