@@ -134,6 +134,18 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Contains(Id(approved), service.Get("GetApprovalDatas/json?" + team.Query(team.S, "Approved") + "&appType=Leave").Item2);
             Assert.DoesNotContain(Id(a1), service.Get("GetApprovalDatas/json?" + team.Query(team.Outsider, "Pending") + "&appType=Leave").Item2);
             Assert.Equal("[]", service.Get("GetApprovalDatas/json?" + team.Query(team.R, "Pending") + "&appType=OD").Item2);
+            // by level: a branch under the team's level is found under either
+            int branch = Convert.ToInt32(service.Sql("INSERT INTO TA_Tbl_OrgLevels (name, Parent_Id) VALUES ('ApvListBranch', " + team.Level
+                + "); SELECT LAST_INSERT_ID()"));
+            int e5 = team.Employee("E5", team.Group, team.R, team.S);
+            service.Sql("UPDATE TA_Tbl_Employee SET LevelId = " + branch + " WHERE Employee_Id = " + e5);
+            int a5 = team.Leave(e5, "03-02", "03-02", 1);
+            string underBranch = service.Get("GetApprovalDatas/json?" + team.Query(team.R, "Pending").Replace("&LevelId=0", "&LevelId=" + branch)
+                + "&appType=Leave").Item2;
+            Assert.Contains(Id(a5), underBranch);
+            Assert.DoesNotContain(Id(a1), underBranch);
+            Assert.Contains(Id(a5), service.Get("GetApprovalDatas/json?" + team.Query(team.R, "Pending").Replace("parentLevelId=0",
+                "parentLevelId=" + team.Level) + "&appType=Leave").Item2);
         }
 
         [Fact]
@@ -183,6 +195,7 @@ namespace TimeCheckMobileWcfService.Tests
 
             Assert.Contains("Msg_Currentyearquotaavailableforthisleavetype", service.Get(approve).Item2);
             int current = team.Leave(team.E1, "03-02", "03-03", 2, "Pending", type);
+            Assert.Contains("Msg_Alreadycurrentyearleaveapplicationsareavailabletoapprovereject", service.Get(approve).Item2);
             service.Get("GetLeaveApprovalDetails/json?empApprovalAutoID=" + team.S + "&LeaveApplication_Id=" + current + "&Remarks=&status=Approved");
             Assert.Equal("Pending", team.Status(borrowed));
             Assert.Contains("Alert_LeaveSanctionApplicationSaved", service.Get(approve).Item2);
