@@ -129,7 +129,7 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Contains(Id(a2), answer.Item2);
             Assert.DoesNotContain(Id(approved), answer.Item2);
             Assert.DoesNotContain(Id(other), answer.Item2);
-            // the sanction authority sees the same, the approved one under Approved; the an employee with no one under them sees none
+            // the sanction authority sees the same, the approved one under Approved; an employee with no one under them sees none
             Assert.Contains(Id(a2), service.Get("GetApprovalDatas/json?" + team.Query(team.S, "Pending") + "&appType=Leave").Item2);
             Assert.Contains(Id(approved), service.Get("GetApprovalDatas/json?" + team.Query(team.S, "Approved") + "&appType=Leave").Item2);
             Assert.DoesNotContain(Id(a1), service.Get("GetApprovalDatas/json?" + team.Query(team.Outsider, "Pending") + "&appType=Leave").Item2);
