@@ -921,7 +921,7 @@ namespace TimeCheckMobileWcfService.BAL
                 if (StartDate != "01/01/1900")
                 {
                     cls_Common objCommon = new cls_Common();
-                    string dtFormat = Convert.ToString(System.Web.HttpContext.Current.Session["MDateFormat"]);
+                    string dtFormat = Convert.ToString(objCommon.Select_DateandTimeFormat().Tables[0].Rows[0]["DateFormat"]);
                     StartDate = objCommon.DateConvertion(dtFormat, StartDate);
                     EndDate = objCommon.DateConvertion(dtFormat, EndDate);
                 }
