@@ -597,7 +597,7 @@ public class LeaveApplicationEventData
                     {
                         DateTime today = DateTime.Now;
                         today = Convert.ToDateTime(today.ToShortDateString());
-                        LeaveEndDate = today.ToString(objCommon.Select_DateandTimeFormat().Tables[0].Rows[0]["DateFormat"].ToString());
+                        LeaveEndDate = today.ToString(strDateFormat);
                         LeaveEndDate = objCommon.DateConvertion(strDateFormat, LeaveEndDate);
                     }
                     else

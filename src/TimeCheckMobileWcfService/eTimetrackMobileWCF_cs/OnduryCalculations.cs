@@ -1204,7 +1204,7 @@ namespace TimeCheckMobileWcfService.Contracts {
                     smsg.EnableSsl = false;
                 }
                 if (strchkAuthenticate == "0") {
-                    smsg.UseDefaultCredentials = false; // Mono throws on default credentials
+                    smsg.UseDefaultCredentials = true;
                 } else {
                     smsg.UseDefaultCredentials = false;
                 }
@@ -1343,7 +1343,7 @@ namespace TimeCheckMobileWcfService.Contracts {
                     smsg.EnableSsl = false;
                 }
                 if (strchkAuthenticate == "0") {
-                    smsg.UseDefaultCredentials = false; // Mono throws on default credentials
+                    smsg.UseDefaultCredentials = true;
                 } else {
                     smsg.UseDefaultCredentials = false;
                 }
@@ -1606,7 +1606,7 @@ namespace TimeCheckMobileWcfService.Contracts {
                     smsg.EnableSsl = false;
                 }
                 if (strchkAuthenticate == "0") {
-                    smsg.UseDefaultCredentials = false; // Mono throws on default credentials
+                    smsg.UseDefaultCredentials = true;
                 } else {
                     smsg.UseDefaultCredentials = false;
                 }
