@@ -49,13 +49,13 @@ BEGIN
         p_Code, p_Group, p_ParentId, p_Category);
 END //
 
--- SuperAdmin: every employee's applications; the dates come as sent (read with the leave area's Fn_TA_LeaveDate).
+-- SuperAdmin: every employee's applications; the dates come as sent (read with Fn_TA_Date).
 CREATE PROCEDURE Proc_TA_GetLeaveSanctionDetailsForSuperAdmin(IN p_EmpId INT, IN p_LevelId VARCHAR(20),
     IN p_Status VARCHAR(20), IN p_From VARCHAR(30), IN p_To VARCHAR(30), IN p_Zero INT, IN p_SwipeCard VARCHAR(50),
     IN p_Name VARCHAR(100), IN p_Code VARCHAR(50), IN p_Group VARCHAR(50), IN p_ParentId INT, IN p_Category INT,
     IN p_EmpType INT)
 BEGIN
-    CALL Proc_TA_ApprovalLeaveList(p_EmpId, p_LevelId, p_Status, Fn_TA_LeaveDate(p_From), Fn_TA_LeaveDate(p_To),
+    CALL Proc_TA_ApprovalLeaveList(p_EmpId, p_LevelId, p_Status, Fn_TA_Date(p_From), Fn_TA_Date(p_To),
         p_SwipeCard, p_Name, p_Code, 'SuperAdmin', p_ParentId, 0);
 END //
 
@@ -64,7 +64,7 @@ CREATE PROCEDURE Proc_TA_GetLeaveSanctionDetailsForSuperAdmin_Alex(IN p_LevelId 
     IN p_From VARCHAR(30), IN p_To VARCHAR(30), IN p_Zero INT, IN p_SwipeCard VARCHAR(50), IN p_Name VARCHAR(100),
     IN p_Code VARCHAR(50), IN p_Group VARCHAR(50), IN p_ParentId INT)
 BEGIN
-    CALL Proc_TA_ApprovalLeaveList(0, p_LevelId, p_Status, Fn_TA_LeaveDate(p_From), Fn_TA_LeaveDate(p_To),
+    CALL Proc_TA_ApprovalLeaveList(0, p_LevelId, p_Status, Fn_TA_Date(p_From), Fn_TA_Date(p_To),
         p_SwipeCard, p_Name, p_Code, 'SuperAdmin', p_ParentId, 0);
 END //
 
@@ -117,7 +117,7 @@ CREATE PROCEDURE Proc_TA_CheckLeaveExistsBeforeBorrow(IN p_From VARCHAR(30), IN 
 BEGIN
     SELECT CAST(COUNT(*) AS INT) AS LeaveCount FROM TA_Tbl_LeaveApplication
     WHERE Employee_Id = p_EmpId AND LeaveType_Id = p_LeaveTypeId AND IsBorrow = 0 AND IsDeleted = 0
-      AND Status IN ('Pending', 'Forwarded') AND Leave_FromDate <= IFNULL(Fn_TA_LeaveDate(p_To), Leave_FromDate);
+      AND Status IN ('Pending', 'Forwarded') AND Leave_FromDate <= IFNULL(Fn_TA_Date(p_To), Leave_FromDate);
 END //
 
 -- Comp-off (or OT) requisitions of the approver's employees, all for SuperAdmin.
@@ -126,8 +126,8 @@ CREATE PROCEDURE Proc_TA_EmployeeOTSanction(IN p_EmpId INT, IN p_From VARCHAR(30
     IN p_Group VARCHAR(50), IN p_Grade VARCHAR(20), IN p_Status VARCHAR(20), IN p_SwipeCard VARCHAR(50),
     IN p_ParentId INT, IN p_SanctionType VARCHAR(10))
 BEGIN
-    DECLARE v_From DATE DEFAULT Fn_TA_LeaveDate(p_From);
-    DECLARE v_To DATE DEFAULT Fn_TA_LeaveDate(p_To);
+    DECLARE v_From DATE DEFAULT Fn_TA_Date(p_From);
+    DECLARE v_To DATE DEFAULT Fn_TA_Date(p_To);
     SELECT e.Employee_FirstName, DATE_FORMAT(x.OTDate, '%d/%m/%Y') AS `date`, x.HrsWork, e.Employee_Code_Id,
            x.ExtraTime_Id, x.OverTimeStatus, ol.name AS `Level Name`
     FROM TA_Tbl_ExtraTime x

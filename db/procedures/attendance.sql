@@ -1,53 +1,13 @@
 -- Attendance: holidays from the API, device and mobile punches, and the daily attendance built from the punches.
 DELIMITER //
 
--- A date sent as 'MM/dd/yyyy' or 'yyyy-MM-dd' / 'yyyy/MM/dd' (a time part after a space is ignored); else NULL.
--- Built from its numbers, so that a bad value gives NULL and no warning (strict mode would fail the statement).
-CREATE FUNCTION Fn_TA_AttDate(p_Text VARCHAR(30)) RETURNS DATE DETERMINISTIC
-BEGIN
-    DECLARE v_Day VARCHAR(30) DEFAULT REPLACE(SUBSTRING_INDEX(TRIM(p_Text), ' ', 1), '-', '/');
-    DECLARE v_Year, v_Month, v_Date INT DEFAULT 0;
-    DECLARE v_First DATE;
-    IF v_Day REGEXP '^[0-9]{1,2}/[0-9]{1,2}/[0-9]{4}$' THEN
-        SET v_Month = SUBSTRING_INDEX(v_Day, '/', 1), v_Date = SUBSTRING_INDEX(SUBSTRING_INDEX(v_Day, '/', 2), '/', -1),
-            v_Year = SUBSTRING_INDEX(v_Day, '/', -1);
-    ELSEIF v_Day REGEXP '^[0-9]{4}/[0-9]{1,2}/[0-9]{1,2}$' THEN
-        SET v_Year = SUBSTRING_INDEX(v_Day, '/', 1), v_Month = SUBSTRING_INDEX(SUBSTRING_INDEX(v_Day, '/', 2), '/', -1),
-            v_Date = SUBSTRING_INDEX(v_Day, '/', -1);
-    END IF;
-    IF v_Year > 0 AND v_Month BETWEEN 1 AND 12 THEN
-        SET v_First = MAKEDATE(v_Year, 1) + INTERVAL v_Month - 1 MONTH;
-        IF v_Date BETWEEN 1 AND DAY(LAST_DAY(v_First)) THEN
-            RETURN v_First + INTERVAL v_Date - 1 DAY;
-        END IF;
-    END IF;
-    RETURN NULL;
-END //
-
--- A time sent as 'hh:mm AM' or 'HH:mm[:ss]'; else NULL (no warning either).
-CREATE FUNCTION Fn_TA_AttTime(p_Text VARCHAR(20)) RETURNS TIME DETERMINISTIC
-BEGIN
-    DECLARE v_Text VARCHAR(20) DEFAULT UPPER(TRIM(p_Text));
-    DECLARE v_Hour, v_Minute INT DEFAULT -1;
-    IF v_Text REGEXP '^[0-9]{1,2}:[0-9]{1,2}(:[0-9]{1,2})?( *[AP]M)?$' THEN
-        SET v_Hour = REGEXP_SUBSTR(v_Text, '^[0-9]+'), v_Minute = REGEXP_REPLACE(v_Text, '^[0-9]+:([0-9]+).*$', '\\1');
-        IF v_Text LIKE '%M' THEN
-            SET v_Hour = IF(v_Hour BETWEEN 1 AND 12, v_Hour MOD 12 + IF(v_Text LIKE '%PM', 12, 0), -1);
-        END IF;
-    END IF;
-    IF v_Hour BETWEEN 0 AND 23 AND v_Minute BETWEEN 0 AND 59 THEN
-        RETURN SEC_TO_TIME(v_Hour * 3600 + v_Minute * 60);
-    END IF;
-    RETURN NULL;
-END //
-
 -- Number of holidays whose dates meet the given range (0 = free); p_HolidayId is left out (0 = none).
 CREATE PROCEDURE Proc_TA_CheckHolidays(IN p_HolidayType VARCHAR(50), IN p_FromDate VARCHAR(30), IN p_ToDate VARCHAR(30),
     IN p_Description VARCHAR(200), IN p_HolidayId INT)
 BEGIN
     DECLARE v_Count INT DEFAULT 0;
     SELECT COUNT(*) INTO v_Count FROM TA_Tbl_Holiday h
-    WHERE h.Holiday_FromDate <= Fn_TA_AttDate(p_ToDate) AND h.Holiday_ToDate >= Fn_TA_AttDate(p_FromDate)
+    WHERE h.Holiday_FromDate <= Fn_TA_Date(p_ToDate) AND h.Holiday_ToDate >= Fn_TA_Date(p_FromDate)
         AND h.Holiday_Id <> p_HolidayId;
     SELECT v_Count;
 END //
@@ -62,7 +22,7 @@ BEGIN
     WHERE l.name = p_CompanyNameLevel OR CAST(l.id AS CHAR) = p_CompanyNameLevel;
     IF p_Mode = 'I' THEN
         INSERT INTO TA_Tbl_Holiday (Holiday_Type, Holiday_FromDate, Holiday_ToDate, Holiday_Description, YearSettings_Id, LevelId)
-        VALUES (p_HolidayType, Fn_TA_AttDate(p_FromDate), Fn_TA_AttDate(p_ToDate), p_Description, p_YearSettingsId, v_Level);
+        VALUES (p_HolidayType, Fn_TA_Date(p_FromDate), Fn_TA_Date(p_ToDate), p_Description, p_YearSettingsId, v_Level);
     END IF;
 END //
 
@@ -140,14 +100,14 @@ BEGIN
     CREATE TEMPORARY TABLE TA_Tmp_Punch (PunchDate DATE, PunchTime TIME, Direction CHAR(1),
         Latitude VARCHAR(30), Longitude VARCHAR(30), Address VARCHAR(500));
     INSERT INTO TA_Tmp_Punch
-        SELECT Fn_TA_AttDate(m.InDate), Fn_TA_AttTime(m.InTime), 'I', m.Latitude, m.Longitude, m.Address
+        SELECT Fn_TA_Date(m.InDate), Fn_TA_Time(m.InTime), 'I', m.Latitude, m.Longitude, m.Address
         FROM TA_Tbl_ManualTimeEntry m WHERE m.EmployeeId = p_Code AND m.Status = 'Approved' AND m.InDate <> ''
-        UNION SELECT Fn_TA_AttDate(m.OutDate), Fn_TA_AttTime(m.OutTime), 'O', m.Latitude, m.Longitude, m.Address
+        UNION SELECT Fn_TA_Date(m.OutDate), Fn_TA_Time(m.OutTime), 'O', m.Latitude, m.Longitude, m.Address
         FROM TA_Tbl_ManualTimeEntry m WHERE m.EmployeeId = p_Code AND m.Status = 'Approved' AND m.OutDate <> ''
-        UNION SELECT Fn_TA_AttDate(c.InDate), Fn_TA_AttTime(c.InTime), IF(c.InPunchType = 'Shift In', 'I', 'O'),
+        UNION SELECT Fn_TA_Date(c.InDate), Fn_TA_Time(c.InTime), IF(c.InPunchType = 'Shift In', 'I', 'O'),
             c.Latitude, c.Longitude, c.Address
         FROM TA_Tbl_MobileClockInOut c WHERE c.EmployeeId = p_Code
-        UNION SELECT Fn_TA_AttDate(r.CLK_DATE), Fn_TA_AttTime(r.CLK_TIME), IF(r.CLK_TYPE = '0', 'I', 'O'), '', '', ''
+        UNION SELECT Fn_TA_Date(r.CLK_DATE), Fn_TA_Time(r.CLK_TIME), IF(r.CLK_TYPE = '0', 'I', 'O'), '', '', ''
         FROM TA_Tbl_RawData r WHERE r.CLK_CARDID = p_Code AND r.CLK_TYPE IN ('0', '1');
     DELETE FROM TA_Tmp_Punch WHERE PunchDate IS NULL OR PunchTime IS NULL;
 
@@ -172,8 +132,8 @@ BEGIN
     UPDATE TA_Tmp_AttDay d
     JOIN TA_Tbl_ShiftAllocation a ON a.Employee_Code_Id = p_Code AND a.ShiftDate = d.ProcessDate
     JOIN TA_Tbl_Shift s ON s.Shift_Id = a.Shift_Id
-    SET d.LateInMin = GREATEST(0, IFNULL(TIME_TO_SEC(d.InTime) - TIME_TO_SEC(Fn_TA_AttTime(s.Shift_StartTime)), 0) DIV 60),
-        d.EarlyOutMin = GREATEST(0, IFNULL(TIME_TO_SEC(Fn_TA_AttTime(s.Shift_EndTime)) - TIME_TO_SEC(d.OutTime), 0) DIV 60);
+    SET d.LateInMin = GREATEST(0, IFNULL(TIME_TO_SEC(d.InTime) - TIME_TO_SEC(Fn_TA_Time(s.Shift_StartTime)), 0) DIV 60),
+        d.EarlyOutMin = GREATEST(0, IFNULL(TIME_TO_SEC(Fn_TA_Time(s.Shift_EndTime)) - TIME_TO_SEC(d.OutTime), 0) DIV 60);
 
     UPDATE TA_Tmp_AttDay d SET d.StatusCode = CASE
         WHEN d.InTime IS NOT NULL OR d.OutTime IS NOT NULL THEN 'P'
@@ -213,7 +173,7 @@ BEGIN
     IF IFNULL(v_Code, '') = '' THEN
         SET v_Code = (SELECT e.Employee_Code_Id FROM TA_Tbl_Employee e WHERE e.Employee_Id = EmpAutoId);
     END IF;
-    CALL Proc_TA_AttendanceBuild(v_Code, Fn_TA_AttDate(fromDat), Fn_TA_AttDate(ToDat));
+    CALL Proc_TA_AttendanceBuild(v_Code, Fn_TA_Date(fromDat), Fn_TA_Date(ToDat));
     CALL Proc_TA_AttendanceRows();
 END //
 
@@ -228,7 +188,7 @@ END //
 CREATE PROCEDURE Proc_Ta_GetTotalPresentAndLeaveDays(IN EmployeeCodeID VARCHAR(50), IN selectedDate VARCHAR(30),
     IN selectedtodate VARCHAR(30))
 BEGIN
-    CALL Proc_TA_AttendanceBuild(EmployeeCodeID, Fn_TA_AttDate(selectedDate), Fn_TA_AttDate(selectedtodate));
+    CALL Proc_TA_AttendanceBuild(EmployeeCodeID, Fn_TA_Date(selectedDate), Fn_TA_Date(selectedtodate));
     SELECT IFNULL(SUM(d.StatusCode = 'P'), 0) AS PresentDays, IFNULL(SUM(d.StatusCode = 'L'), 0) AS leaveDays,
         IFNULL(SUM(d.StatusCode = 'A'), 0) AS AbsentDays, IFNULL(SUM(d.StatusCode = 'H'), 0) AS HolidayDays,
         IFNULL(SUM(d.StatusCode = 'WO'), 0) AS OffDays, IFNULL(SUM(d.StatusCode NOT IN ('H', 'WO')), 0) AS TotalWorkingDays,

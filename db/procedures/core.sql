@@ -1,6 +1,46 @@
 -- Shared lookups: settings, licence, employees, organisation, year settings, shifts, week-offs,
--- holidays, approval settings, e-mail scripts.
+-- holidays, approval settings, e-mail scripts; the reading of the date and time texts the code sends.
 DELIMITER //
+
+-- A date sent as 'MM/dd/yyyy' or 'yyyy-MM-dd' / 'yyyy/MM/dd' (a time part after a space is ignored); else NULL.
+-- Built from its numbers, so that a bad value gives NULL and no warning (strict mode would fail the statement).
+CREATE FUNCTION Fn_TA_Date(p_Text VARCHAR(30)) RETURNS DATE DETERMINISTIC
+BEGIN
+    DECLARE v_Day VARCHAR(30) DEFAULT REPLACE(SUBSTRING_INDEX(TRIM(p_Text), ' ', 1), '-', '/');
+    DECLARE v_Year, v_Month, v_Date INT DEFAULT 0;
+    DECLARE v_First DATE;
+    IF v_Day REGEXP '^[0-9]{1,2}/[0-9]{1,2}/[0-9]{4}$' THEN
+        SET v_Month = SUBSTRING_INDEX(v_Day, '/', 1), v_Date = SUBSTRING_INDEX(SUBSTRING_INDEX(v_Day, '/', 2), '/', -1),
+            v_Year = SUBSTRING_INDEX(v_Day, '/', -1);
+    ELSEIF v_Day REGEXP '^[0-9]{4}/[0-9]{1,2}/[0-9]{1,2}$' THEN
+        SET v_Year = SUBSTRING_INDEX(v_Day, '/', 1), v_Month = SUBSTRING_INDEX(SUBSTRING_INDEX(v_Day, '/', 2), '/', -1),
+            v_Date = SUBSTRING_INDEX(v_Day, '/', -1);
+    END IF;
+    IF v_Year > 0 AND v_Month BETWEEN 1 AND 12 THEN
+        SET v_First = MAKEDATE(v_Year, 1) + INTERVAL v_Month - 1 MONTH;
+        IF v_Date BETWEEN 1 AND DAY(LAST_DAY(v_First)) THEN
+            RETURN v_First + INTERVAL v_Date - 1 DAY;
+        END IF;
+    END IF;
+    RETURN NULL;
+END //
+
+-- A time sent as 'hh:mm AM' or 'HH:mm[:ss]'; else NULL (no warning either).
+CREATE FUNCTION Fn_TA_Time(p_Text VARCHAR(20)) RETURNS TIME DETERMINISTIC
+BEGIN
+    DECLARE v_Text VARCHAR(20) DEFAULT UPPER(TRIM(p_Text));
+    DECLARE v_Hour, v_Minute INT DEFAULT -1;
+    IF v_Text REGEXP '^[0-9]{1,2}:[0-9]{1,2}(:[0-9]{1,2})?( *[AP]M)?$' THEN
+        SET v_Hour = REGEXP_SUBSTR(v_Text, '^[0-9]+'), v_Minute = REGEXP_REPLACE(v_Text, '^[0-9]+:([0-9]+).*$', '\\1');
+        IF v_Text LIKE '%M' THEN
+            SET v_Hour = IF(v_Hour BETWEEN 1 AND 12, v_Hour MOD 12 + IF(v_Text LIKE '%PM', 12, 0), -1);
+        END IF;
+    END IF;
+    IF v_Hour BETWEEN 0 AND 23 AND v_Minute BETWEEN 0 AND 59 THEN
+        RETURN SEC_TO_TIME(v_Hour * 3600 + v_Minute * 60);
+    END IF;
+    RETURN NULL;
+END //
 
 CREATE PROCEDURE Proc_TA_DateandTimeFormat()
 BEGIN

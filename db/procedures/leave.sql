@@ -1,12 +1,6 @@
 -- Leave procedures: quota and balance, leave types, day-count checks, applications (list, add, delete), year closure.
 DELIMITER //
 
--- A date string as the code sends it: 'yyyy/MM/dd' (DateConvertion) or 'MM/dd/yyyy[ HH:mm:ss]' (invariant culture).
-CREATE FUNCTION Fn_TA_LeaveDate(s VARCHAR(40)) RETURNS DATE DETERMINISTIC
-RETURN CASE WHEN s IS NULL OR s = '' THEN NULL
-    WHEN s REGEXP '^[0-9]{4}[-/]' THEN STR_TO_DATE(REPLACE(SUBSTRING_INDEX(s, ' ', 1), '-', '/'), '%Y/%m/%d')
-    ELSE STR_TO_DATE(SUBSTRING_INDEX(s, ' ', 1), '%m/%d/%Y') END //
-
 -- The service's DateFormat (e.g. dd/MM/yyyy) as a DATE_FORMAT layout.
 CREATE FUNCTION Fn_TA_LeaveDateLayout() RETURNS VARCHAR(20) READS SQL DATA
 RETURN (SELECT REPLACE(REPLACE(REPLACE(REPLACE(DateFormat, 'yyyy', '%Y'), 'MMM', '%b'), 'MM', '%m'), 'dd', '%d')
@@ -78,7 +72,7 @@ END //
 -- Comp-off days earned (not expired on the date) in the year, less the comp-off days applied for.
 CREATE PROCEDURE Proc_TA_GetCompOffDays(IN p_EmpId INT, IN p_YearId INT, IN p_Date VARCHAR(40))
 BEGIN
-    DECLARE d DATE DEFAULT COALESCE(Fn_TA_LeaveDate(p_Date), CURDATE());
+    DECLARE d DATE DEFAULT COALESCE(Fn_TA_Date(p_Date), CURDATE());
     SELECT CAST(COALESCE((SELECT SUM(c.NoOfDays) FROM TA_Tbl_CompOffDays c JOIN TA_Tbl_YearSettings y ON y.YearSettings_Id = p_YearId
             WHERE c.Employee_Id = p_EmpId AND c.Status = 'Approved' AND c.WorkedDate BETWEEN y.FromDate AND y.ToDate
             AND (c.ExpiryDate IS NULL OR c.ExpiryDate >= d)), 0)
@@ -89,8 +83,8 @@ END //
 -- Leave types of the employee's policy for the dates; first column 0 when the dates cross two policies.
 CREATE PROCEDURE Proc_TA_SelectLeaveTypesOfEmployees(IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40))
 BEGIN
-    DECLARE p1 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From));
-    DECLARE p2 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_To));
+    DECLARE p1 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_From));
+    DECLARE p2 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_To));
     IF p1 IS NOT NULL AND p2 IS NOT NULL AND p1 <> p2 THEN
         SELECT 0 AS LeaveType_Id, '' AS LeaveDescription, '' AS LeaveType;
     ELSE
@@ -104,21 +98,21 @@ CREATE PROCEDURE Proc_TA_GetLOPLeaveTypeDetails(IN p_EmpId INT, IN p_From VARCHA
 BEGIN
     SELECT t.LeaveType, t.LeaveType_Id
     FROM TA_Tbl_LeavePolicyDetails d JOIN TA_Tbl_LeaveType t ON t.LeaveType_Id = d.LeaveType_Id
-    WHERE d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From)) AND t.Category = 'LOP' ORDER BY t.LeaveType_Id;
+    WHERE d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_From)) AND t.Category = 'LOP' ORDER BY t.LeaveType_Id;
 END //
 
 -- Y when the type may be applied for over the dates, N while its applicable-after days run, else a reason.
 CREATE PROCEDURE Proc_TA_GetEmployeeRequiredPeriod(IN p_EmpId INT, IN p_TypeId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40))
 BEGIN
-    DECLARE p1 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From));
-    DECLARE p2 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_To));
+    DECLARE p1 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_From));
+    DECLARE p2 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_To));
     IF p1 IS NULL OR p2 IS NULL THEN
         SELECT 'NoLeavePolicy' AS RemainingNoOfLeaves;
     ELSEIF p1 <> p2 THEN
         SELECT 'CrossLeavePolicy' AS RemainingNoOfLeaves;
     ELSE
         SELECT CASE WHEN d.LeaveType_Id IS NULL THEN 'NoLeaveType'
-            WHEN DATEDIFF(Fn_TA_LeaveDate(p_From), e.DateOfJoining) >= d.ApplicableAfterDays THEN 'Y' ELSE 'N' END AS RemainingNoOfLeaves
+            WHEN DATEDIFF(Fn_TA_Date(p_From), e.DateOfJoining) >= d.ApplicableAfterDays THEN 'Y' ELSE 'N' END AS RemainingNoOfLeaves
         FROM TA_Tbl_Employee e LEFT JOIN TA_Tbl_LeavePolicyDetails d ON d.LeavePolicy_Id = p1 AND d.LeaveType_Id = p_TypeId
         WHERE e.Employee_Id = p_EmpId;
     END IF;
@@ -126,25 +120,25 @@ END //
 
 CREATE PROCEDURE Proc_TA_CheckApplicableAfterDays(IN p_EmpId INT, IN p_TypeId INT, IN p_From VARCHAR(40))
 BEGIN
-    SELECT CASE WHEN DATEDIFF(Fn_TA_LeaveDate(p_From), e.DateOfJoining) >= COALESCE(MAX(d.ApplicableAfterDays), 0)
+    SELECT CASE WHEN DATEDIFF(Fn_TA_Date(p_From), e.DateOfJoining) >= COALESCE(MAX(d.ApplicableAfterDays), 0)
         THEN 'Y' ELSE 'N' END AS RemainingNoOfLeaves
     FROM TA_Tbl_Employee e LEFT JOIN TA_Tbl_LeavePolicyDetails d
-        ON d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From)) AND d.LeaveType_Id = p_TypeId
+        ON d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_From)) AND d.LeaveType_Id = p_TypeId
     WHERE e.Employee_Id = p_EmpId GROUP BY e.DateOfJoining;
 END //
 
 CREATE PROCEDURE CheckApplicationDateExistsinYearsettings(IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_YearId INT)
 BEGIN
     SELECT CASE WHEN COUNT(*) = 0 THEN 'wrong' ELSE 'right' END AS Result FROM TA_Tbl_YearSettings
-    WHERE YearSettings_Id = p_YearId AND Fn_TA_LeaveDate(p_From) BETWEEN FromDate AND ToDate
-        AND Fn_TA_LeaveDate(p_To) BETWEEN FromDate AND ToDate;
+    WHERE YearSettings_Id = p_YearId AND Fn_TA_Date(p_From) BETWEEN FromDate AND ToDate
+        AND Fn_TA_Date(p_To) BETWEEN FromDate AND ToDate;
 END //
 
 -- 0 = no policy over the dates, 1 = one policy, 2 = the dates cross two policies.
 CREATE PROCEDURE Proc_TA_CheckLeavePolicyDatesExists(IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_LevelId INT)
 BEGIN
-    DECLARE p1 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From));
-    DECLARE p2 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_To));
+    DECLARE p1 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_From));
+    DECLARE p2 INT DEFAULT Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_To));
     DECLARE n INT DEFAULT CASE WHEN p1 IS NULL OR p2 IS NULL THEN 0 WHEN p1 = p2 THEN 1 ELSE 2 END;
     SELECT n AS PolicyCount;
 END //
@@ -183,8 +177,8 @@ END //
 -- Permissions the day before the leave (LeaveAfterPermission), the day after (LeaveBeforePermission) or within it.
 CREATE PROCEDURE Proc_TA_CheckLeaveBeforeAfterWithPermission(IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_Type VARCHAR(30), IN p_EmpId INT)
 BEGIN
-    DECLARE f DATE DEFAULT Fn_TA_LeaveDate(p_From);
-    DECLARE t DATE DEFAULT Fn_TA_LeaveDate(p_To);
+    DECLARE f DATE DEFAULT Fn_TA_Date(p_From);
+    DECLARE t DATE DEFAULT Fn_TA_Date(p_To);
     SELECT Permission_Date AS permission_Date, Permission_FromTime, Permission_ToTime FROM TA_Tbl_Permission
     WHERE Employee_Id = p_EmpId AND Status <> 'Rejected' AND CASE p_Type
         WHEN 'LeaveAfterPermission' THEN Permission_Date = f - INTERVAL 1 DAY
@@ -196,7 +190,7 @@ CREATE PROCEDURE Proc_TA_CheckLeaveWithPermission(IN p_From VARCHAR(40), IN p_To
 BEGIN
     DECLARE n INT;
     SELECT COUNT(*) INTO n FROM TA_Tbl_Permission WHERE Employee_Id = p_EmpId AND Status <> 'Rejected'
-        AND Permission_Date BETWEEN Fn_TA_LeaveDate(p_From) AND Fn_TA_LeaveDate(p_To);
+        AND Permission_Date BETWEEN Fn_TA_Date(p_From) AND Fn_TA_Date(p_To);
     SELECT n AS PermissionCount;
 END //
 
@@ -206,15 +200,15 @@ BEGIN
     DECLARE n INT;
     SELECT COUNT(*) INTO n FROM TA_Tbl_LeaveApplication
     WHERE Employee_Id = p_EmpId AND Status <> 'Rejected'
-        AND Leave_FromDate <= Fn_TA_LeaveDate(p_To) AND Leave_ToDate >= Fn_TA_LeaveDate(p_From);
+        AND Leave_FromDate <= Fn_TA_Date(p_To) AND Leave_ToDate >= Fn_TA_Date(p_From);
     SELECT n AS CS;
 END //
 
 -- The same on half days: a first-half and a second-half leave of one day do not clash.
 CREATE PROCEDURE Proc_TA_CheckHalfDayLeave(IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_SessionFrom VARCHAR(20), IN p_SessionTo VARCHAR(20))
 BEGIN
-    DECLARE s INT DEFAULT TO_DAYS(Fn_TA_LeaveDate(p_From)) * 2 + (p_SessionFrom LIKE 'Second%');
-    DECLARE e INT DEFAULT TO_DAYS(Fn_TA_LeaveDate(p_To)) * 2 + IF(p_SessionTo LIKE 'First%', 0, 1);
+    DECLARE s INT DEFAULT TO_DAYS(Fn_TA_Date(p_From)) * 2 + (p_SessionFrom LIKE 'Second%');
+    DECLARE e INT DEFAULT TO_DAYS(Fn_TA_Date(p_To)) * 2 + IF(p_SessionTo LIKE 'First%', 0, 1);
     DECLARE n INT;
     SELECT COUNT(*) INTO n FROM TA_Tbl_LeaveApplication
     WHERE Employee_Id = p_EmpId AND Status <> 'Rejected'
@@ -231,8 +225,8 @@ CREATE PROCEDURE Proc_TA_InsertLeaveApplication(IN p_EmpId INT, IN p_Application
 BEGIN
     INSERT INTO TA_Tbl_LeaveApplication (Employee_Id, LeaveType_Id, Type, Leave_ApplicationDate, Leave_FromDate, Leave_ToDate,
         Leave_SessionFrom, Leave_SessionTo, NumberOfDays, Reason, Status, IsBorrow, YearSettings_Id)
-    VALUES (p_EmpId, p_TypeId, p_Type, COALESCE(Fn_TA_LeaveDate(p_ApplicationDate), CURDATE()), Fn_TA_LeaveDate(p_From),
-        Fn_TA_LeaveDate(p_To), p_SessionFrom, p_SessionTo, p_Days, REPLACE(p_Reason, '''''', ''''),
+    VALUES (p_EmpId, p_TypeId, p_Type, COALESCE(Fn_TA_Date(p_ApplicationDate), CURDATE()), Fn_TA_Date(p_From),
+        Fn_TA_Date(p_To), p_SessionFrom, p_SessionTo, p_Days, REPLACE(p_Reason, '''''', ''''),
         IF(COALESCE(p_Status, '') = '', 'Pending', p_Status), p_IsBorrow <> 0, NULLIF(p_YearId, ''));
     SELECT CAST(LAST_INSERT_ID() AS INT) AS LeaveApplicationId;
 END //
@@ -309,8 +303,8 @@ RETURN CASE p_Status WHEN 'Approved' THEN 'Green' WHEN 'Rejected' THEN 'Red' WHE
 CREATE PROCEDURE Proc_TA_SelectLeaveApplicationDetailsByEmpId(IN p_EmpId INT, IN p_Grade VARCHAR(20), IN p_LevelRights VARCHAR(200),
     IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_Group VARCHAR(50), IN p_ParentId INT)
 BEGIN
-    DECLARE f DATE DEFAULT Fn_TA_LeaveDate(p_From);
-    DECLARE t DATE DEFAULT Fn_TA_LeaveDate(p_To);
+    DECLARE f DATE DEFAULT Fn_TA_Date(p_From);
+    DECLARE t DATE DEFAULT Fn_TA_Date(p_To);
     DECLARE lay VARCHAR(20) DEFAULT Fn_TA_LeaveDateLayout();
     SELECT a.LeaveApplication_Id, e.Employee_Code_Id AS employeeid, DATE_FORMAT(a.Leave_ApplicationDate, lay) AS Leave_ApplicationDate,
         CONCAT(DATE_FORMAT(a.Leave_FromDate, lay), ' - ', DATE_FORMAT(a.Leave_ToDate, lay)) AS Duration,
@@ -330,8 +324,8 @@ END //
 CREATE PROCEDURE Proc_TA_SelectLeaveApplicationDetails(IN p_EmpId INT, IN p_LevelRights VARCHAR(200), IN p_Code VARCHAR(50),
     IN p_FirstName VARCHAR(100), IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_SwipeCard VARCHAR(50), IN p_Group VARCHAR(50), IN p_ParentId INT)
 BEGIN
-    DECLARE f DATE DEFAULT Fn_TA_LeaveDate(p_From);
-    DECLARE t DATE DEFAULT Fn_TA_LeaveDate(p_To);
+    DECLARE f DATE DEFAULT Fn_TA_Date(p_From);
+    DECLARE t DATE DEFAULT Fn_TA_Date(p_To);
     DECLARE lay VARCHAR(20) DEFAULT Fn_TA_LeaveDateLayout();
     SELECT e.Employee_Id, e.Employee_FirstName, o.name, a.LeaveApplication_Id, e.Employee_Code_Id AS employeeid,
         DATE_FORMAT(a.Leave_ApplicationDate, lay) AS Leave_ApplicationDate,
@@ -449,13 +443,13 @@ END //
 CREATE PROCEDURE Proc_TA_SelectMaxDayMonth(IN p_EmpId INT, IN p_TypeId INT, IN p_From VARCHAR(40), IN p_IsAccumulated TINYINT(1), IN p_AppId INT)
 BEGIN
     SELECT CAST(COALESCE((SELECT d.MaxDaysInMonth FROM TA_Tbl_LeavePolicyDetails d WHERE d.LeaveType_Id = p_TypeId
-        AND d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_LeaveDate(p_From))), 0) AS DOUBLE) AS MaxDays;
+        AND d.LeavePolicy_Id = Fn_TA_LeavePolicyOn(p_EmpId, Fn_TA_Date(p_From))), 0) AS DOUBLE) AS MaxDays;
 END //
 
 -- Days of the type applied for (not rejected) in the month of the leave, other than the application itself.
 CREATE PROCEDURE Proc_TA_GetLeaveTakenInMonth(IN p_EmpId VARCHAR(20), IN p_TypeId VARCHAR(20), IN p_From VARCHAR(40), IN p_To VARCHAR(40), IN p_AppId INT)
 BEGIN
-    DECLARE f DATE DEFAULT Fn_TA_LeaveDate(p_From);
+    DECLARE f DATE DEFAULT Fn_TA_Date(p_From);
     SELECT CAST(COALESCE(SUM(a.NumberOfDays), 0) AS DOUBLE) AS LeaveTaken FROM TA_Tbl_LeaveApplication a
     WHERE a.Employee_Id = CAST(p_EmpId AS INT) AND a.LeaveType_Id = CAST(p_TypeId AS INT) AND a.Status <> 'Rejected'
         AND a.LeaveApplication_Id <> p_AppId AND YEAR(a.Leave_FromDate) = YEAR(f) AND MONTH(a.Leave_FromDate) = MONTH(f);
@@ -465,8 +459,8 @@ END //
 CREATE PROCEDURE Proc_TA_CheckLeaveApplication_Angler(IN p_AppId INT, IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40),
     IN p_SessionFrom VARCHAR(20), IN p_SessionTo VARCHAR(20))
 BEGIN
-    DECLARE s INT DEFAULT TO_DAYS(Fn_TA_LeaveDate(p_From)) * 2 + (p_SessionFrom LIKE 'Second%');
-    DECLARE e INT DEFAULT TO_DAYS(Fn_TA_LeaveDate(p_To)) * 2 + IF(p_SessionTo LIKE 'First%', 0, 1);
+    DECLARE s INT DEFAULT TO_DAYS(Fn_TA_Date(p_From)) * 2 + (p_SessionFrom LIKE 'Second%');
+    DECLARE e INT DEFAULT TO_DAYS(Fn_TA_Date(p_To)) * 2 + IF(p_SessionTo LIKE 'First%', 0, 1);
     DECLARE n INT;
     SELECT COUNT(*) INTO n FROM TA_Tbl_LeaveApplication
     WHERE Employee_Id = p_EmpId AND Status <> 'Rejected' AND LeaveApplication_Id <> p_AppId
@@ -482,7 +476,7 @@ BEGIN
     DECLARE n INT;
     SELECT COUNT(*) INTO n FROM TA_Tbl_LeaveApplication
     WHERE Employee_Id = p_EmpId AND Status <> 'Rejected' AND LeaveApplication_Id <> p_AppId
-        AND Leave_FromDate <= Fn_TA_LeaveDate(p_To) AND Leave_ToDate >= Fn_TA_LeaveDate(p_From)
+        AND Leave_FromDate <= Fn_TA_Date(p_To) AND Leave_ToDate >= Fn_TA_Date(p_From)
         AND (DAYOFWEEK(Leave_FromDate) = 7 OR DAYOFWEEK(Leave_ToDate) = 7 OR DATEDIFF(Leave_ToDate, Leave_FromDate) >= 6
             OR DAYOFWEEK(Leave_ToDate) < DAYOFWEEK(Leave_FromDate));
     SELECT n AS CS;
@@ -491,7 +485,7 @@ END //
 CREATE PROCEDURE Proc_TA_CheckLeaveOnSameDay(IN p_EmpId INT, IN p_From VARCHAR(40), IN p_To VARCHAR(40))
 BEGIN
     SELECT Permission_Date FROM TA_Tbl_Permission WHERE Employee_Id = p_EmpId AND Status <> 'Rejected'
-        AND Permission_Date BETWEEN Fn_TA_LeaveDate(p_From) AND Fn_TA_LeaveDate(p_To);
+        AND Permission_Date BETWEEN Fn_TA_Date(p_From) AND Fn_TA_Date(p_To);
 END //
 
 -- Leave applications (not rejected) on the day before or after a leave.
@@ -508,7 +502,7 @@ CREATE PROCEDURE Proc_TA_InsertLeaveApplicationMaster(IN p_EmpId INT, IN p_Appli
 BEGIN
     INSERT INTO TA_Tbl_LeaveApplicationMaster (Employee_Id, Leave_ApplicationDate, Reason, YearSettings_Id, Status, IntimationType,
         CCMail, LeaveAvailedYear, LeaveAvailedMonth)
-    VALUES (p_EmpId, COALESCE(Fn_TA_LeaveDate(p_ApplicationDate), CURDATE()), p_Reason, NULLIF(p_YearId, ''),
+    VALUES (p_EmpId, COALESCE(Fn_TA_Date(p_ApplicationDate), CURDATE()), p_Reason, NULLIF(p_YearId, ''),
         IF(COALESCE(p_Status, '') = '', 'Pending', p_Status), COALESCE(p_IntimationType, 'P'), COALESCE(p_CcMail, ''),
         COALESCE(p_AvailedYear, 0), COALESCE(p_AvailedMonth, 0));
     SELECT CAST(LAST_INSERT_ID() AS INT) AS LeaveApplicationMaster_Id;
@@ -522,8 +516,8 @@ CREATE PROCEDURE Proc_TA_InsertLeaveApplication_Angler(IN p_MasterId INT, IN p_E
 BEGIN
     INSERT INTO TA_Tbl_LeaveApplication (LeaveApplicationMaster_Id, Employee_Id, LeaveType_Id, Type, Leave_ApplicationDate, Leave_FromDate,
         Leave_ToDate, Leave_SessionFrom, Leave_SessionTo, NumberOfDays, Reason, Status, IsBorrow, YearSettings_Id, IntimationType, CCMail, InformTo)
-    VALUES (p_MasterId, p_EmpId, p_TypeId, p_Type, COALESCE(Fn_TA_LeaveDate(p_ApplicationDate), CURDATE()), Fn_TA_LeaveDate(p_From),
-        Fn_TA_LeaveDate(p_To), p_SessionFrom, p_SessionTo, p_Days, p_Reason, IF(COALESCE(p_Status, '') = '', 'Pending', p_Status),
+    VALUES (p_MasterId, p_EmpId, p_TypeId, p_Type, COALESCE(Fn_TA_Date(p_ApplicationDate), CURDATE()), Fn_TA_Date(p_From),
+        Fn_TA_Date(p_To), p_SessionFrom, p_SessionTo, p_Days, p_Reason, IF(COALESCE(p_Status, '') = '', 'Pending', p_Status),
         p_IsBorrow <> 0, NULLIF(p_YearId, ''), COALESCE(p_IntimationType, 'P'), COALESCE(p_CcMail, ''), COALESCE(p_InformTo, ''));
     SELECT e.LevelId FROM TA_Tbl_Employee e WHERE e.Employee_Id = p_EmpId;
 END //

@@ -1,20 +1,9 @@
 -- On-duty procedures: list, read, insert (with its checks), delete, sanction and counts of on-duty entries.
 DELIMITER //
 
--- A date ('yyyy/MM/dd' or 'MM/dd/yyyy') and a time ('hh:mm AM' or 'hh:mm:ss AM') as one DATETIME, else NULL
--- (made without strict mode, so that text that is not such a date gives NULL rather than an error).
-SET SESSION sql_mode = '' //
+-- A date and a time ('hh:mm AM') as one DATETIME; the date alone without a time; NULL for text that is neither.
 CREATE FUNCTION Fn_TA_ODDateTime(p_Date VARCHAR(30), p_Time VARCHAR(20)) RETURNS DATETIME DETERMINISTIC
-BEGIN
-    DECLARE v_Date DATE;
-    SET p_Date = REPLACE(LEFT(TRIM(p_Date), 10), '-', '/');
-    SET v_Date = STR_TO_DATE(p_Date, IF(SUBSTRING(p_Date, 5, 1) = '/', '%Y/%m/%d', '%m/%d/%Y'));
-    IF YEAR(v_Date) = 0 OR p_Time IS NULL OR TRIM(p_Time) = '' THEN
-        RETURN IF(YEAR(v_Date) = 0, NULL, v_Date);
-    END IF;
-    RETURN TIMESTAMP(v_Date, STR_TO_DATE(TRIM(p_Time), IF(LENGTH(TRIM(p_Time)) > 8, '%h:%i:%s %p', '%h:%i %p')));
-END //
-SET SESSION sql_mode = DEFAULT //
+RETURN IF(IFNULL(TRIM(p_Time), '') = '', Fn_TA_Date(p_Date), TIMESTAMP(Fn_TA_Date(p_Date), Fn_TA_Time(p_Time))) //
 
 -- Op 24, SuperAdmin: every employee's entries; dates 'yyyy/MM/dd' ('01/01/1900' = no limit).
 CREATE PROCEDURE Proc_TA_SelectManualEntryOnDutyForTable(IN p_EmpFirstName VARCHAR(100), IN p_EmpCodeId VARCHAR(50),
