@@ -5,13 +5,14 @@ DELIMITER //
 CREATE FUNCTION Fn_TA_ODDateTime(p_Date VARCHAR(30), p_Time VARCHAR(20)) RETURNS DATETIME DETERMINISTIC
 RETURN IF(IFNULL(TRIM(p_Time), '') = '', Fn_TA_Date(p_Date), TIMESTAMP(Fn_TA_Date(p_Date), Fn_TA_Time(p_Time))) //
 
--- Op 24, SuperAdmin: every employee's entries; dates 'yyyy/MM/dd' ('01/01/1900' = no limit).
-CREATE PROCEDURE Proc_TA_SelectManualEntryOnDutyForTable(IN p_EmpFirstName VARCHAR(100), IN p_EmpCodeId VARCHAR(50),
+-- Op 24: entries of a date range ('01/01/1900' = no limit); every employee's (p_All = 1) or the caller's own
+-- and those of the employees at the levels the group sees.
+CREATE PROCEDURE Proc_TA_OnDutyEntryList(IN p_All INT, IN p_EmpFirstName VARCHAR(100), IN p_EmpCodeId VARCHAR(50),
     IN p_StartDate VARCHAR(30), IN p_EndDate VARCHAR(30), IN p_SwipeCard VARCHAR(50), IN p_UserGroupName VARCHAR(50),
-    IN p_UserLevels VARCHAR(500), IN p_GradeLevel VARCHAR(20), IN p_EmpAutoId VARCHAR(20), IN p_ParentID INT)
+    IN p_EmpAutoId VARCHAR(20))
 BEGIN
-    DECLARE v_From DATE DEFAULT Fn_TA_ODDateTime(p_StartDate, NULL);
-    DECLARE v_To DATE DEFAULT Fn_TA_ODDateTime(p_EndDate, NULL);
+    DECLARE v_From DATE DEFAULT Fn_TA_Date(p_StartDate);
+    DECLARE v_To DATE DEFAULT Fn_TA_Date(p_EndDate);
     IF v_From = '1900-01-01' THEN SET v_From = NULL; END IF;
     IF v_To = '1900-01-01' THEN SET v_To = NULL; END IF;
     SELECT e.Employee_Id AS EmployeeID, o.Onduty_ID, DATE_FORMAT(o.Onduty_EntryDate, '%m/%d/%Y') AS OndutyEntry_Date,
@@ -19,34 +20,27 @@ BEGIN
         DATE_FORMAT(o.Onduty_ToDate, '%m/%d/%Y') AS Onduty_ToDate, o.Onduty_ToTime, o.Onduty_Reason, o.Onduty_Status,
         TRIM(CONCAT(e.Employee_FirstName, ' ', e.Employee_LastName)) AS Employee_Name, e.Employee_Code_Id AS EmpID
     FROM TA_Tbl_OnDuty o JOIN TA_Tbl_Employee e ON e.Employee_Id = o.Emp_Id
-    WHERE (p_EmpFirstName IS NULL OR e.Employee_FirstName LIKE CONCAT('%', p_EmpFirstName, '%'))
-      AND (p_EmpCodeId IS NULL OR e.Employee_Code_Id = p_EmpCodeId)
-      AND (p_SwipeCard IS NULL OR e.SwipeCardNo = p_SwipeCard)
+    WHERE (p_All = 1 OR e.Employee_Id = p_EmpAutoId OR e.LevelId IN (SELECT l.LevelId FROM TA_Tbl_UserGroupLevels l
+            JOIN TA_Tbl_UserGroup g ON g.GroupId = l.GroupId WHERE g.GroupName = p_UserGroupName))
+      AND (IFNULL(p_EmpFirstName, '') = '' OR e.Employee_FirstName LIKE CONCAT('%', p_EmpFirstName, '%'))
+      AND (IFNULL(p_EmpCodeId, '') = '' OR e.Employee_Code_Id = p_EmpCodeId)
+      AND (IFNULL(p_SwipeCard, '') = '' OR e.SwipeCardNo = p_SwipeCard)
       AND (v_From IS NULL OR o.Onduty_ToDate >= v_From) AND (v_To IS NULL OR o.Onduty_FromDate <= v_To)
     ORDER BY o.Onduty_FromDate DESC, o.Onduty_ID DESC;
 END //
+
+-- Op 24, SuperAdmin: every employee's entries; dates 'yyyy/MM/dd'.
+CREATE PROCEDURE Proc_TA_SelectManualEntryOnDutyForTable(IN p_EmpFirstName VARCHAR(100), IN p_EmpCodeId VARCHAR(50),
+    IN p_StartDate VARCHAR(30), IN p_EndDate VARCHAR(30), IN p_SwipeCard VARCHAR(50), IN p_UserGroupName VARCHAR(50),
+    IN p_UserLevels VARCHAR(500), IN p_GradeLevel VARCHAR(20), IN p_EmpAutoId VARCHAR(20), IN p_ParentID INT)
+    CALL Proc_TA_OnDutyEntryList(1, p_EmpFirstName, p_EmpCodeId, p_StartDate, p_EndDate, p_SwipeCard, p_UserGroupName, p_EmpAutoId) //
 
 -- Op 24, other groups: the employee's own entries and those of the employees at the levels the group sees.
 CREATE PROCEDURE Proc_TA_SelectOnDutyEntryByID(IN p_EmployeeCodeId VARCHAR(50), IN p_EmpFirstName VARCHAR(100),
     IN p_EmpCodeId VARCHAR(50), IN p_StartDate VARCHAR(30), IN p_EndDate VARCHAR(30), IN p_SwipeCard VARCHAR(50),
     IN p_UserGroupName VARCHAR(50), IN p_UserLevels VARCHAR(500), IN p_GradeLevel VARCHAR(20), IN p_EmpAutoId VARCHAR(20),
     IN p_ParentID INT)
-BEGIN
-    DECLARE v_From DATE DEFAULT Fn_TA_ODDateTime(p_StartDate, NULL);
-    DECLARE v_To DATE DEFAULT Fn_TA_ODDateTime(p_EndDate, NULL);
-    IF v_From = '1900-01-01' THEN SET v_From = NULL; END IF;
-    IF v_To = '1900-01-01' THEN SET v_To = NULL; END IF;
-    SELECT e.Employee_Id AS EmployeeID, o.Onduty_ID, DATE_FORMAT(o.Onduty_EntryDate, '%m/%d/%Y') AS OndutyEntry_Date,
-        DATE_FORMAT(o.Onduty_FromDate, '%m/%d/%Y') AS Onduty_FromDate, o.Onduty_FromTime,
-        DATE_FORMAT(o.Onduty_ToDate, '%m/%d/%Y') AS Onduty_ToDate, o.Onduty_ToTime, o.Onduty_Reason, o.Onduty_Status,
-        TRIM(CONCAT(e.Employee_FirstName, ' ', e.Employee_LastName)) AS Employee_Name, e.Employee_Code_Id AS EmpID
-    FROM TA_Tbl_OnDuty o JOIN TA_Tbl_Employee e ON e.Employee_Id = o.Emp_Id
-    WHERE (e.Employee_Id = p_EmpAutoId OR e.LevelId IN (SELECT l.LevelId FROM TA_Tbl_UserGroupLevels l
-            JOIN TA_Tbl_UserGroup g ON g.GroupId = l.GroupId WHERE g.GroupName = p_UserGroupName))
-      AND (IFNULL(p_EmpCodeId, '') = '' OR e.Employee_Code_Id = p_EmpCodeId)
-      AND (v_From IS NULL OR o.Onduty_ToDate >= v_From) AND (v_To IS NULL OR o.Onduty_FromDate <= v_To)
-    ORDER BY o.Onduty_FromDate DESC, o.Onduty_ID DESC;
-END //
+    CALL Proc_TA_OnDutyEntryList(0, p_EmpFirstName, p_EmpCodeId, p_StartDate, p_EndDate, p_SwipeCard, p_UserGroupName, p_EmpAutoId) //
 
 -- Ops 25, 26, 33, 34: one entry with its employee; dates as 'MM/dd/yyyy' text.
 CREATE PROCEDURE Proc_TA_GetODEntryById(IN p_ODID BIGINT)
