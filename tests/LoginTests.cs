@@ -148,11 +148,11 @@ namespace TimeCheckMobileWcfService.Tests
             int group = LoginRows.Group(service, "LGE Staff", 1, company);
             int first = LoginRows.Employee(service, "LGE1", "Nora", company, group, "pw");
             int second = LoginRows.Employee(service, "LGE2", "Ivan", company, group, "pw");
-            string image = Convert.ToBase64String(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0xFF, 0xFE });
+            string image = Convert.ToBase64String(new byte[] { 0x89, 0x50, 0x4E, 0xFF });  // "iVBO/w==": with "=" padding
 
             var answer = service.Get("ProfilePhoto/json?profileimage=" + Uri.EscapeDataString(image) + "&empAutoID=" + first);
             Assert.Equal("{\"result\":1}", answer.Item2);
-            Assert.Equal("89504E47FFFE", service.Sql("SELECT HEX(Photo) FROM TA_Tbl_Employee WHERE Employee_Id = " + first));
+            Assert.Equal("89504EFF", service.Sql("SELECT HEX(Photo) FROM TA_Tbl_Employee WHERE Employee_Id = " + first));
             Assert.Contains("\"Image\":\"" + image.Replace("/", "\\/") + "\"", service.Get("EmpDetails/json?EmpAutoID=" + first).Item2);
             Assert.Equal(DBNull.Value, service.Sql("SELECT Photo FROM TA_Tbl_Employee WHERE Employee_Id = " + second));
         }

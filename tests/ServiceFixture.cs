@@ -12,7 +12,8 @@ namespace TimeCheckMobileWcfService.Tests
 {
     /// <summary>
     /// Starts the private MariaDB (db/start.sh, a fresh database), the mail server and the built
-    /// service on a free loopback port; tests call it over HTTP and make their own rows.
+    /// service on a free loopback port; tests call it over HTTP and make their own rows. All three
+    /// are stopped at the end.
     /// </summary>
     public class ServiceFixture : IDisposable
     {
@@ -109,6 +110,10 @@ namespace TimeCheckMobileWcfService.Tests
                 if (process != null && !process.HasExited)
                     process.Kill();
             }
+            string socket = Path.Combine(Root, "db", ".data", "mariadb.sock");
+            Run("mariadb", "--no-defaults -S " + socket + " -uroot -e SHUTDOWN");
+            for (int i = 0; i < 100 && File.Exists(socket); i++)
+                Thread.Sleep(100);
         }
     }
 

@@ -98,13 +98,14 @@ namespace TimeCheckMobileWcfService
             }
 
             // A value that fails to convert is handed on as Mono hands on a fault of the operation,
-            // so that the error handler answers it
+            // so that the error handler answers it. Mono's UriTemplate keeps a query value only up to
+            // its first "=", so a Base64 value comes without its "=" padding: it is padded again.
             public override object ConvertStringToValue(string parameter, Type parameterType)
             {
                 try
                 {
                     if (parameterType == typeof(byte[]))
-                        return parameter == null ? null : Convert.FromBase64String(parameter);
+                        return parameter == null ? null : Convert.FromBase64String(parameter.PadRight(parameter.Length + (4 - parameter.Length % 4) % 4, '='));
                     return base.ConvertStringToValue(parameter, parameterType);
                 }
                 catch (Exception ex)
