@@ -8,13 +8,17 @@ PORT=${DB_PORT:-13306}
 DATA="$PWD/.data"
 SOCK="$DATA/mariadb.sock"
 SQL="mariadb --no-defaults -S $SOCK -uroot"
-if [ ! -d "$DATA/mysql" ]; then
-    mariadb-install-db --no-defaults --datadir="$DATA" --user=root --auth-root-authentication-method=normal --skip-test-db >/dev/null
-fi
-# A server left from an earlier start (perhaps in another network namespace) is stopped first.
+# A server left from an earlier start (perhaps in another network namespace) is stopped first;
+# "db/start.sh stop" only stops it (the tests do at their end).
 if $SQL -e "SHUTDOWN" >/dev/null 2>&1; then
     while $SQL -e "SELECT 1" >/dev/null 2>&1; do sleep 0.2; done
     while [ -e "$SOCK" ]; do sleep 0.2; done
+fi
+if [ "$1" = stop ]; then
+    exit 0
+fi
+if [ ! -d "$DATA/mysql" ]; then
+    mariadb-install-db --no-defaults --datadir="$DATA" --user=root --auth-root-authentication-method=normal --skip-test-db >/dev/null
 fi
 mariadbd --no-defaults --datadir="$DATA" --socket="$SOCK" --port="$PORT" --bind-address=127.0.0.1 --user=root \
     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci >"$DATA/mariadb.log" 2>&1 &

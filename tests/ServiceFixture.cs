@@ -110,10 +110,7 @@ namespace TimeCheckMobileWcfService.Tests
                 if (process != null && !process.HasExited)
                     process.Kill();
             }
-            string socket = Path.Combine(Root, "db", ".data", "mariadb.sock");
-            Run("mariadb", "--no-defaults -S " + socket + " -uroot -e SHUTDOWN");
-            for (int i = 0; i < 100 && File.Exists(socket); i++)
-                Thread.Sleep(100);
+            Run("bash", Path.Combine(Root, "db", "start.sh") + " stop");
         }
     }
 
