@@ -1396,8 +1396,9 @@ public class EmployeeEventData
             dbCommand.CommandTimeout = 0;
             db.ExecuteNonQuery(dbCommand);
         }
-        catch (Exception )
+        catch (Exception exception)
         {
+            throw exception;
         }
     }
 
