@@ -14,7 +14,6 @@ namespace DataAccessLayer
     {
         private static string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DBConnection"].ConnectionString;
         private static Microsoft.Practices.EnterpriseLibrary.Data.Database objDB = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase(ConnectionString);
-        private static System.Data.Common.DbCommand objCmd;
 
         SqlDataAdapter da = new SqlDataAdapter();
         public DataAccess()
@@ -174,7 +173,7 @@ namespace DataAccessLayer
                 int Scount = 0;
                 SqlCommand SQLComd = DataAccess.GetDataCommand(sql, param);
                 SQLComd.CommandTimeout = 0;
-                Scount =Convert.ToInt16( SQLComd.ExecuteScalar());
+                Scount =Convert.ToInt32( SQLComd.ExecuteScalar());
                 SQLComd.Connection.Close();
                 SQLComd.Connection.Dispose();
                 SQLComd.Dispose();
@@ -245,7 +244,7 @@ namespace DataAccessLayer
                 int Scount = 0;
                 SqlCommand SQLComd = DataAccess.GetDataCommand(sql);
                 SQLComd.CommandTimeout = 0;
-                Scount = Convert.ToInt16(SQLComd.ExecuteScalar());
+                Scount = Convert.ToInt32(SQLComd.ExecuteScalar());
                 SQLComd.Connection.Close();
                 SQLComd.Connection.Dispose();
                 SQLComd.Dispose();
@@ -280,7 +279,7 @@ namespace DataAccessLayer
         public DataSet ExecuteProcedure(string procedureName, Hashtable param)
         {
 
-            objCmd = objDB.GetStoredProcCommand(procedureName);
+            System.Data.Common.DbCommand objCmd = objDB.GetStoredProcCommand(procedureName);
             objCmd.CommandTimeout = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SQLConnTimeout"].ToString());
             foreach (System.Collections.DictionaryEntry ht in param)
             {
