@@ -377,7 +377,7 @@ namespace TimeCheckMobileWcfService.Contracts{
                                 }
                             }
                             int iWkOff = 0;
-                            iWkOff = CheckAdditionalWeekOff(DateTime.Parse(FromDate).AddDays(1), EmployeeCodeId);
+                            iWkOff = CheckAdditionalWeekOff(DateTime.Parse(ToDate).AddDays(1), EmployeeCodeId);
                             if (iWkOff == 1 && testvalue != 2)
                             {
                                 if (Tosession == "Second half")
@@ -388,7 +388,7 @@ namespace TimeCheckMobileWcfService.Contracts{
                             }
 
                             DataTable dtHoliday = new DataTable();
-                            dtHoliday = objHolidayEventData.CheckDateForHoliday(DateTime.Parse(FromDate).AddDays(1).ToString(formattedDateString), EmployeeCodeId);
+                            dtHoliday = objHolidayEventData.CheckDateForHoliday(DateTime.Parse(ToDate).AddDays(1).ToString(formattedDateString), EmployeeCodeId);
                             if (dtHoliday.Rows.Count > 0 && testvalue != 2)
                             {
                                 numberofdays = numberofdays + 1;
