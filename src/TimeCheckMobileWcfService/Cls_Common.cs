@@ -60,7 +60,7 @@ using DataAccessLayer;
         public byte[] ConvertByte(FileUpload fp)
         {
             strFileName = fp.PostedFile.FileName;
-            FileStream fs = new FileStream(strFileName, FileMode.Open);
+            Stream fs = fp.PostedFile.InputStream;
             BinaryReader br = new BinaryReader(fs);
             image = br.ReadBytes((int)fs.Length);
             fs.Close();
