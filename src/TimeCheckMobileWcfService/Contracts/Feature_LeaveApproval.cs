@@ -92,6 +92,10 @@ namespace TimeCheckMobileWcfService.Contracts
                     LeaveApplication_Id = Convert.ToInt32(strListLvApp[i]);
                     Month = string.Empty;
                     isMonthSpanLeaveApprovalNotReqd = string.Empty;
+                    ParentId1 = 0; ParentId2 = 0; ParentLevelId1 = 0;
+                    strParentMailId1 = string.Empty; strParentMailId2 = string.Empty;
+                    strLeaveAvailedInFirstMonth = string.Empty; strLeaveAvailedInSecondMonth = string.Empty; strLeaveAvailedInFirstMonthName = string.Empty; strLeaveAvailedInSecondMonthName = string.Empty;
+                    strPreviousLeaveDetails = string.Empty;
 
                     if (calledBy == "Save")
                     {
@@ -137,7 +141,7 @@ namespace TimeCheckMobileWcfService.Contracts
                                     strIntimationType = dt.Rows[0]["IntimationType"].ToString();
                                 }
 
-                                string curr_date = DateTime.Now.ToString(ds_DateTime.Tables[0].Rows[0]["DateFormat"].ToString());
+                                string curr_date = DateTime.Now.ToShortDateString();
                                 int NoOfDays = 0;
 
 
