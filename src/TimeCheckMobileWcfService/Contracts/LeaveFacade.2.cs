@@ -1320,7 +1320,6 @@ namespace TimeCheckMobileWcfService.Contracts
                                     {
                                         HalfDayYearSettingId = yearsettingid1.ToString();
                                     }
-                                    newLeaveApplicationId = objLeaveApplicationEventData.InsertLeaveApplicationMaster(Convert.ToInt32(Employee_ID), DateTime.Now.ToShortDateString(), Reason.Replace("'", "''"), Convert.ToString(Employee_ID), HalfDayYearSettingId, "Pending", ApprovalStatus, ApprovedBy, decimal.Parse(balancebefore.ToString()), decimal.Parse(balanceAfter.ToString()));
                                     DataSet ds_LeaveApplication;
 
                                     string fromYearSetting = string.Empty;
@@ -1391,6 +1390,7 @@ namespace TimeCheckMobileWcfService.Contracts
                                             }
                                         }
                                     }
+                                    newLeaveApplicationId = objLeaveApplicationEventData.InsertLeaveApplicationMaster(Convert.ToInt32(Employee_ID), DateTime.Now.ToShortDateString(), Reason.Replace("'", "''"), Convert.ToString(Employee_ID), HalfDayYearSettingId, "Pending", ApprovalStatus, ApprovedBy, decimal.Parse(balancebefore.ToString()), decimal.Parse(balanceAfter.ToString()));
                                     ds_LeaveApplication = objLeaveApplicationEventData.InsertLeaveApplication(newLeaveApplicationId, Convert.ToInt32(Employee_ID), System.DateTime.Now.ToShortDateString(), Convert.ToInt32(strLeaveTypeId), strLeaveCategory, strLeaveFromDate, strLeaveToDate, LeaveSessionFrom == "First half" ? "First Half" : LeaveSessionFrom == "Second half" ? "Second Half" : LeaveSessionFrom, LeaveSessionTo == "First half" ? "First Half" : LeaveSessionTo == "Second half" ? "Second Half" : LeaveSessionTo, decimal.Parse(noofdays[0].ToString()), Reason.Replace("'", "''"), 0, Employee_ID.ToString(), HalfDayYearSettingId, string.Empty, ApprovalStatus, ApprovedBy, result);
                                     DataTable dtLeaveDetails = new DataTable();
                                     DataTable dtLeaveAvailed = objLeaveApplicationEventData.LoadEmployeeLeaveAvailedinMonth(newLeaveApplicationId);
