@@ -168,8 +168,10 @@ namespace TimeCheckMobileWcfService.Contracts
                 dsNoOfHolidaysTaken.Tables[0].Columns.Add(new DataColumn("FromDate"));
                 dsNoOfHolidaysTaken.Tables[0].Columns.Add(new DataColumn("ToDate"));
                 dsNoOfHolidaysTaken.Tables[0].Rows[0]["TotalNumberOfHolidays"] = Convert.ToString(presentHoliday);
-                dsNoOfHolidaysTaken.Tables[0].Rows[0]["FromDate"] = DateTime.Parse(strFromDate).ToString(strDateFormat);
-                dsNoOfHolidaysTaken.Tables[0].Rows[0]["ToDate"] = DateTime.Parse(strToDate).ToString(strDateFormat);
+                if (strFromDate != string.Empty)
+                    dsNoOfHolidaysTaken.Tables[0].Rows[0]["FromDate"] = DateTime.Parse(strFromDate).ToString(strDateFormat);
+                if (strToDate != string.Empty)
+                    dsNoOfHolidaysTaken.Tables[0].Rows[0]["ToDate"] = DateTime.Parse(strToDate).ToString(strDateFormat);
                 
                 }
             
