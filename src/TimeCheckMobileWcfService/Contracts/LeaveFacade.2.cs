@@ -1501,7 +1501,7 @@ namespace TimeCheckMobileWcfService.Contracts
                                         string curDetails = string.Empty;
                                         if (Convert.ToString(hdnEmployeeId) != string.Empty)
                                         {
-                                            DataSet ds4 = objLeaveApplicationEventData.GetPreviousLeaveDetails(Convert.ToInt16(hdnEmployeeId), string.Empty, "M");
+                                            DataSet ds4 = objLeaveApplicationEventData.GetPreviousLeaveDetails(Convert.ToInt32(hdnEmployeeId), string.Empty, "M");
                                             curDetails = (ds4.Tables.Count > 0) ? ((ds4.Tables[0].Rows.Count > 0) ? Convert.ToString(ds4.Tables[0].Rows[0][0]) : string.Empty) : string.Empty;
                                         }
                                         LeaveSessionFrom = LeaveSessionFrom == "First half" ? "First Half" : LeaveSessionFrom == "Second half" ? "Second Half" : LeaveSessionFrom;

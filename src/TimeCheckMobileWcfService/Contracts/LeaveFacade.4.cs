@@ -275,11 +275,11 @@ namespace TimeCheckMobileWcfService.Contracts
                         LeaveStatus = Convert.ToString(dt.Rows[0]["Status"]);
                     if (Convert.ToString(dt.Rows[0]["Status"]) != "")
                     {
-                        if (empApprovalAutoID == Convert.ToInt16(dt.Rows[0]["Reporting_To"]))
+                        if (Convert.ToString(dt.Rows[0]["Reporting_To"]) != "" && empApprovalAutoID == Convert.ToInt32(dt.Rows[0]["Reporting_To"]))
                         {
                             Approver = "ReportingTo";
                         }
-                        if (empApprovalAutoID == Convert.ToInt16(dt.Rows[0]["Leave_Sanc_Authority"]))
+                        if (Convert.ToString(dt.Rows[0]["Leave_Sanc_Authority"]) != "" && empApprovalAutoID == Convert.ToInt32(dt.Rows[0]["Leave_Sanc_Authority"]))
                         {
                             Approver = "Sanctioning";
                         }

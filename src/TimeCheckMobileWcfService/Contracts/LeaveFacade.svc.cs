@@ -210,7 +210,7 @@ namespace TimeCheckMobileWcfService.Contracts
 
 
                             ds1 = objEmployee
-                        .Select_EmployeeDetailsNewbyId(Convert.ToInt16(oLeaveItem.EmployeeAutoID));
+                        .Select_EmployeeDetailsNewbyId(Convert.ToInt32(oLeaveItem.EmployeeAutoID));
 
                             if (ds1.Tables.Count > 0)
                             {

@@ -1407,7 +1407,7 @@ namespace TimeCheckMobileWcfService.Contracts {
                         if (calledBy == "Save") {
                             dsManualEntryApply = objmanenry.SelectODEntryById(lOnDutyID);
                             dtApplicationLeave = dsManualEntryApply.Tables[0];
-                            int ivempid = Convert.ToInt16(dsManualEntryApply.Tables[0].Rows[0]["Employee_Id"]);
+                            int ivempid = Convert.ToInt32(dsManualEntryApply.Tables[0].Rows[0]["Employee_Id"]);
                             strNewStatus = strOldStatus = Convert.ToString(dsManualEntryApply.Tables[0].Rows[0]["Onduty_Status"]);
                             string reason = Convert.ToString(dsManualEntryApply.Tables[0].Rows[0]["Onduty_Reason"]);
                             int levelID = 0;
