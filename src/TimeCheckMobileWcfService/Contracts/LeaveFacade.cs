@@ -27,7 +27,7 @@ namespace TimeCheckMobileWcfService.Contracts
                 }
                 catch
                 {
-
+                    dt = new DataTable();
                 }
                 try
                 {
@@ -37,7 +37,7 @@ namespace TimeCheckMobileWcfService.Contracts
                 }
                 catch
                 {
-
+                    dtperm = new DataTable();
                 }
 
 
