@@ -136,7 +136,7 @@ namespace TimeCheckMobileWcfService.Contracts
             {
                 LeaveItems oLeaveItem = new LeaveItems();
                 oLeaveItem.ResponseCode = ServerDateFormat;
-                oLeaveItem.Message = ex.ToString();
+                oLeaveItem.Message = ex.Message.ToString();
                 leave.Add(oLeaveItem);
                 return leave;
             }
@@ -238,7 +238,7 @@ namespace TimeCheckMobileWcfService.Contracts
                                 }
                             }
 
-                            ds2 = objLeaveApplicationEventData.GetLeaveConversation(Convert.ToInt16(dr["LeaveApplication_Id"]));
+                            ds2 = objLeaveApplicationEventData.GetLeaveConversation(Convert.ToInt32(dr["LeaveApplication_Id"]));
 
                             if (ds2.Tables.Count > 0)
                             {
@@ -424,8 +424,8 @@ namespace TimeCheckMobileWcfService.Contracts
         {
             List<LeaveType> leave = new List<LeaveType>();
             string ServerDateFormat = "MM/dd/yyyy";
-            LeaveFromDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveStartDate);
-            LeaveToDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveEndDate);
+            string LeaveFromDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveStartDate);
+            string LeaveToDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveEndDate);
 
             int payroll = 0;
 
