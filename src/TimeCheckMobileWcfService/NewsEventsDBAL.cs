@@ -44,7 +44,7 @@ namespace TimeCheckMobileWcfService
                         imageData = new SqlParameter();
                         imageData.ParameterName = "@P_BANNER";
                         imageData.SqlDbType = System.Data.SqlDbType.Image;
-                        imageData.Size = p_Banner.Length;
+                        imageData.Size = System.Text.Encoding.Unicode.GetByteCount(p_Banner);
                         imageData.Value = System.Text.Encoding.Unicode.GetBytes(p_Banner);
                     }
 
@@ -99,13 +99,13 @@ namespace TimeCheckMobileWcfService
                         newsimageData = new SqlParameter();
                         newsimageData.ParameterName = "@P_NEWS";
                         newsimageData.SqlDbType = System.Data.SqlDbType.Image;
-                        newsimageData.Size = p_News.Length;
+                        newsimageData.Size = System.Text.Encoding.Unicode.GetByteCount(p_News);
                         newsimageData.Value = System.Text.Encoding.Unicode.GetBytes(p_News);
 
                         eventimageData = new SqlParameter();
                         eventimageData.ParameterName = "@P_EVENT";
                         eventimageData.SqlDbType = System.Data.SqlDbType.Image;
-                        eventimageData.Size = p_Event.Length;
+                        eventimageData.Size = System.Text.Encoding.Unicode.GetByteCount(p_Event);
                         eventimageData.Value = System.Text.Encoding.Unicode.GetBytes(p_Event);
                     }
 
