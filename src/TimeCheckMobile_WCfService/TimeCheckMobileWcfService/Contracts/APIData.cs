@@ -73,9 +73,9 @@ namespace TimeCheckMobileWcfService.Contracts
                 int UserCheck = Convert.ToInt32(dsUsers.Tables["Table"].Rows.Count.ToString());
                 if (UserCheck > 0) {
 
-                        DateTime iTime = DateTime.ParseExact(strLogTime, "yyyy-MM-dd HH:mm:ss 'GMT' zzz", System.Globalization.CultureInfo.InvariantCulture);
+                        DateTime iTime = DateTimeOffset.ParseExact(strLogTime, "yyyy-MM-dd HH:mm:ss 'GMT' zzz", System.Globalization.CultureInfo.InvariantCulture).UtcDateTime.AddHours(5).AddMinutes(30);
                         sPunchDate = iTime.ToString("yyyy-MM-dd 00:00:00.000");
-                        DateTime sPunchOutTimeNow = iTime.AddHours(5).AddMinutes(30);
+                        DateTime sPunchOutTimeNow = iTime;
                         sPunchOutTime = sPunchOutTimeNow.ToString("hh:mm tt");
 
                         if (strType == "CheckOut")
