@@ -36,7 +36,7 @@ namespace TimeCheckMobileWcfService.Contracts
 
                 if (dsCheckLeavePeriodApplyed.Tables.Count > 0)
                 {
-                    if (dsCheckLeavePeriodApplyed.Tables[0].Rows[0]["RemainingNoOfLeaves"].ToString() == "N" || dsCheckLeavePeriodApplyed.Tables[0].Rows[0]["RemainingNoOfLeaves"].ToString() == "Y")
+                    if (dsCheckLeavePeriodApplyed.Tables[0].Rows.Count > 0 && (dsCheckLeavePeriodApplyed.Tables[0].Rows[0]["RemainingNoOfLeaves"].ToString() == "N" || dsCheckLeavePeriodApplyed.Tables[0].Rows[0]["RemainingNoOfLeaves"].ToString() == "Y"))
                     {
 
                         dsRemainingNoOfLeaves = objLeaveApplicationEventData.GetRemainingNumberOfLeavesForLeaveApplication(Employee_ID, LeaveTypeId, YearSettingsID);
@@ -313,6 +313,7 @@ namespace TimeCheckMobileWcfService.Contracts
                             objLeaveType.LeaveTypes = "Comp Off";
                             objLeaveType.LeaveTypeName = "Others";
                             objLeaveType.NoofDaysLeave = dr["CompOffDays"].ToString();
+                            objLeaveType.isValid = "Success";
                             objLeaveType.LeaveTypeId = LeaveTypeId.ToString();
                             objLeaveType.EndDate = objLeaveType.StartDate = String.Empty;
 
