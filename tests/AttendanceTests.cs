@@ -127,7 +127,9 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Contains("\"status\":\"Success\"", AttendanceRows.Device(service, "ATD1", "CheckIn", "2019-03-04 09:02:00"));
             Assert.Contains("\"status\":\"Success\"", AttendanceRows.Device(service, "ATD1", "CheckOut", "2019-03-04 18:15:00"));
             Assert.Contains("\"status\":\"Success\"", AttendanceRows.Device(service, "ATD1", "BreakIn", "2019-03-04 13:00:00"));
-            Assert.Equal("DEV7|2019-03-04 00:00:00.000|09:02 AM|0;DEV7|2019-03-04 00:00:00.000|06:15 PM|1;DEV7|2019-03-04 00:00:00.000|01:00 PM|2",
+            // just after midnight in India: still that day
+            Assert.Contains("\"status\":\"Success\"", AttendanceRows.Device(service, "ATD1", "CheckIn", "2019-03-05 01:00:00"));
+            Assert.Equal("DEV7|2019-03-04 00:00:00.000|09:02 AM|0;DEV7|2019-03-04 00:00:00.000|06:15 PM|1;DEV7|2019-03-04 00:00:00.000|01:00 PM|2;DEV7|2019-03-05 00:00:00.000|01:00 AM|0",
                 service.Sql("SELECT GROUP_CONCAT(CONCAT_WS('|', CLK_DEVICEID, CLK_DATE, CLK_TIME, CLK_TYPE) ORDER BY RawData_Id SEPARATOR ';') FROM TA_Tbl_RawData WHERE CLK_CARDID = 'ATD1'"));
         }
 

@@ -138,6 +138,8 @@ namespace TimeCheckMobileWcfService.Tests
             // the holiday taken (LeaveFacade.3.cs read the allowance from a DataSet nothing filled)
             Assert.Contains("\"LeaveTypes\":\"Restricted Holiday\",\"NoofDaysLeave\":\"1\",\"StartDate\":\"" + day.Replace("/", "\\/"), service.Get("AvailableLeaves/json?EmployeeID="
                 + rows.Id + "&Leavefrom=" + day + "&Leaveto=" + day + "&LeaveType=Restricted Holiday&YearSettingID=" + rows.Year + "&LeaveTypeId=" + holiday).Item2);
+            Assert.Contains("\"LeaveTypes\":\"Comp Off\",\"NoofDaysLeave\":\"1.5\",\"StartDate\":\"\",\"isValid\":\"Success\"", service.Get("AvailableLeaves/json?EmployeeID="
+                + rows.Id + "&Leavefrom=" + day + "&Leaveto=" + day + "&LeaveType=Comp Off&YearSettingID=" + rows.Year + "&LeaveTypeId=0").Item2);
             Assert.Contains("\"ResponseCode\":\"1\"", service.Get(add.Replace(day, rows.Day(0)) + "LOP&LeaveTypeId=" + rows.Lop).Item2);
             string quota = service.Get("LeaveQuotaDetails/json?EmployeeID=" + rows.Id + "&YearSettingID=" + rows.Year).Item2;
             Assert.Contains("\"LOPTable\":[{\"LeaveType\":\"LOP\",\"NumberOfDays\":\"29\"}]", quota);
@@ -160,6 +162,10 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Contains("\"Off_Holiday\":\"HolidayWeeklyOff\"", rows.DaysApplied(2, 3, "First half", "Second half"));
             // a day without a shift
             Assert.Contains("\"Respon_ShiftAlloc\":\"NA\"", rows.DaysApplied(6, 7, "Full day", "Full day"));
+            // counted before a holiday: the day after the leave's end, not after its start
+            service.Sql("UPDATE TA_Tbl_LeavePolicyDetails SET Count_BeforeWeeklyOff = 1 WHERE LeaveType_Id = " + rows.Cl);
+            service.Sql("UPDATE TA_Tbl_Holiday SET Holiday_FromDate = '" + rows.Start.AddDays(5).ToString("yyyy-MM-dd") + "', Holiday_ToDate = Holiday_FromDate WHERE Holiday_Description = 'LvDaysHoliday'");
+            Assert.Contains("\"difference\":3}", rows.DaysApplied(3, 4, "Full day", "Full day"));
         }
 
         [Fact]
@@ -225,6 +231,9 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Contains("\"ReportTo_EmpAutoID\":" + rows.Boss, answer);
             Assert.Contains("\"Message\":\"Success\"", answer);
             Assert.Contains("\"Message\":\"No Leave Application Found!\"", service.Get("LeaveApplicationDetails/json?LeaveApplicationID=0").Item2);
+            // an application id past 32767
+            service.Sql("UPDATE TA_Tbl_LeaveApplication SET LeaveApplication_Id = LeaveApplication_Id + 40000 WHERE LeaveApplication_Id = " + id);
+            Assert.Contains("\"Message\":\"Success\"", service.Get("LeaveApplicationDetails/json?LeaveApplicationID=" + (Convert.ToInt32(id) + 40000)).Item2);
         }
 
         [Fact]
