@@ -135,7 +135,7 @@ namespace TimeCheckMobileWcfService.Tests
                 + "&SessionFrom=Full day&SessionTo=Full day&TotalDays=1&Reason=Off&RemNoOfDays=1&LeaveType=";
             Assert.Contains("\"ResponseCode\":\"1\"", service.Get(add + "Restricted Holiday&LeaveTypeId=" + holiday).Item2);
             Assert.Contains("\"AlertMessage\":\"Msg_RestirctHolidays\"", service.Get(add + "Restricted Holiday&LeaveTypeId=" + holiday).Item2);
-            // the holiday taken (LeaveFacade.3.cs read the allowance from a DataSet nothing filled)
+            // the holiday taken (LeaveFacade.BalancesAndDeletion.cs read the allowance from a DataSet nothing filled)
             Assert.Contains("\"LeaveTypes\":\"Restricted Holiday\",\"NoofDaysLeave\":\"1\",\"StartDate\":\"" + day.Replace("/", "\\/"), service.Get("AvailableLeaves/json?EmployeeID="
                 + rows.Id + "&Leavefrom=" + day + "&Leaveto=" + day + "&LeaveType=Restricted Holiday&YearSettingID=" + rows.Year + "&LeaveTypeId=" + holiday).Item2);
             Assert.Contains("\"LeaveTypes\":\"Comp Off\",\"NoofDaysLeave\":\"1.5\",\"StartDate\":\"\",\"isValid\":\"Success\"", service.Get("AvailableLeaves/json?EmployeeID="
