@@ -70,13 +70,12 @@ namespace TimeCheckMobileWcfService.Contracts
 
 
                 dsUsers = objManual.Search_EmployeeDetailsbyName(strUserId);
-                int UserCheck = Convert.ToInt32(dsUsers.Tables["Table"].Rows.Count.ToString());
+                int UserCheck = dsUsers.Tables["Table"].Rows.Count;
                 if (UserCheck > 0) {
 
                         DateTime iTime = DateTimeOffset.ParseExact(strLogTime, "yyyy-MM-dd HH:mm:ss 'GMT' zzz", System.Globalization.CultureInfo.InvariantCulture).UtcDateTime.AddHours(5).AddMinutes(30);
                         sPunchDate = iTime.ToString("yyyy-MM-dd 00:00:00.000");
-                        DateTime sPunchOutTimeNow = iTime;
-                        sPunchOutTime = sPunchOutTimeNow.ToString("hh:mm tt");
+                        sPunchOutTime = iTime.ToString("hh:mm tt");
 
                         if (strType == "CheckOut")
                         {
@@ -97,25 +96,25 @@ namespace TimeCheckMobileWcfService.Contracts
 
                         if (strUserId != "" && strUserId != "N/A" && stgid != "" && stgid != "N/A" && sPunchDate != "" && sPunchDate != "" && sPunchOutTime != "" && sPunchOutTime != "N/A" && strType != "" && strType != "N/A")
                         {
-                            objManual.InsertRawDataDetails(Convert.ToString(strUserId), Convert.ToString(stgid), Convert.ToString(sPunchDate), Convert.ToString(sPunchOutTime), Convert.ToString(strType));
+                            objManual.InsertRawDataDetails(strUserId, stgid, sPunchDate, sPunchOutTime, strType);
                             Status = 1;
                         }
                         else
                         {
-                            objManual.InsertRawDataDetailsErrorLog(Convert.ToString(strUserId), Convert.ToString(stgid), Convert.ToString(sPunchDate), Convert.ToString(sPunchOutTime), Convert.ToString(strType), "Mandatory Value NULL Error/ Check the Punch Madatory Values");
+                            objManual.InsertRawDataDetailsErrorLog(strUserId, stgid, sPunchDate, sPunchOutTime, strType, "Mandatory Value NULL Error/ Check the Punch Madatory Values");
                         }
                     }
                     
                     else
                     {
-                        objManual.InsertRawDataDetails(Convert.ToString(strUserId), Convert.ToString(stgid), Convert.ToString(sPunchDate), Convert.ToString(sPunchOutTime), Convert.ToString(strType));
-                        objManual.InsertRawDataDetailsErrorLog(Convert.ToString(strUserId), Convert.ToString(stgid), Convert.ToString(sPunchDate), Convert.ToString(sPunchOutTime), Convert.ToString(strType), "Add the Employee on Timecheck");
+                        objManual.InsertRawDataDetails(strUserId, stgid, sPunchDate, sPunchOutTime, strType);
+                        objManual.InsertRawDataDetailsErrorLog(strUserId, stgid, sPunchDate, sPunchOutTime, strType, "Add the Employee on Timecheck");
 
                     }
                 }
             else
             {
-                objManual.InsertRawDataDetailsErrorLog(Convert.ToString(strUserId), Convert.ToString(stgid), Convert.ToString(sPunchDate), Convert.ToString(sPunchOutTime), Convert.ToString(strType), "Employee ID is Null");
+                objManual.InsertRawDataDetailsErrorLog(strUserId, stgid, sPunchDate, sPunchOutTime, strType, "Employee ID is Null");
             }
               
                 if (Status == 1)

@@ -32,7 +32,7 @@ namespace TimeCheckMobileWcfService.Contracts
 
                 DataSet dsRemainingNoOfLeaves = new DataSet();
 
-                dsCheckLeavePeriodApplyed = objLeaveApplicationEventData.GetEmployeeRequiredPeriod(Employee_ID, LeaveTypeId, Convert.ToDateTime(LeaveFromDate).ToShortDateString().ToString(), Convert.ToDateTime(LeaveToDate).ToShortDateString().ToString());
+                dsCheckLeavePeriodApplyed = objLeaveApplicationEventData.GetEmployeeRequiredPeriod(Employee_ID, LeaveTypeId, Convert.ToDateTime(LeaveFromDate).ToShortDateString(), Convert.ToDateTime(LeaveToDate).ToShortDateString());
 
                 if (dsCheckLeavePeriodApplyed.Tables.Count > 0)
                 {

@@ -132,7 +132,7 @@ namespace TimeCheckMobileWcfService.Contracts
         public static DataSet LoadAvailableLOPdays(int Employee_ID, int LeaveTypeId, int intYearSettingId)
         {
             DataSet dsAvailablelLOPdays = new DataSet();
-            dsAvailablelLOPdays = objLeaveApplicationEventData.GetRemainingNoOfLOP(Employee_ID, LeaveTypeId, Convert.ToDateTime(LeaveFromDate).ToShortDateString().ToString(), Convert.ToDateTime(LeaveToDate).ToShortDateString().ToString(), intYearSettingId);
+            dsAvailablelLOPdays = objLeaveApplicationEventData.GetRemainingNoOfLOP(Employee_ID, LeaveTypeId, Convert.ToDateTime(LeaveFromDate).ToShortDateString(), Convert.ToDateTime(LeaveToDate).ToShortDateString(), intYearSettingId);
             return dsAvailablelLOPdays;
         }
 

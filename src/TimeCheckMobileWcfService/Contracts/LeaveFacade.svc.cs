@@ -136,7 +136,7 @@ namespace TimeCheckMobileWcfService.Contracts
             {
                 LeaveItems oLeaveItem = new LeaveItems();
                 oLeaveItem.ResponseCode = ServerDateFormat;
-                oLeaveItem.Message = ex.Message.ToString();
+                oLeaveItem.Message = ex.Message;
                 leave.Add(oLeaveItem);
                 return leave;
             }
@@ -293,7 +293,7 @@ namespace TimeCheckMobileWcfService.Contracts
             catch (Exception ex)
             {
                 LeaveItems oLeaveItem = new LeaveItems();
-                oLeaveItem.Message = ex.Message.ToString();
+                oLeaveItem.Message = ex.Message;
                 oLeaveItem.ResponseCode = "0";
                 leave.Add(oLeaveItem);
             }
@@ -579,7 +579,7 @@ namespace TimeCheckMobileWcfService.Contracts
 
             else if (LeaveType == "LOP")
             {
-                DataSet ds = objLeaveApplicationEventData.GetLOPLeaveTypeDetails(Employee_ID,Convert.ToDateTime(LeaveFromDate).ToShortDateString().ToString(), Convert.ToDateTime(LeaveToDate).ToShortDateString().ToString());
+                DataSet ds = objLeaveApplicationEventData.GetLOPLeaveTypeDetails(Employee_ID,Convert.ToDateTime(LeaveFromDate).ToShortDateString(), Convert.ToDateTime(LeaveToDate).ToShortDateString());
                 if (ds != null
                     && ds.Tables.Count != 0
                     && ds.Tables[0] != null)
