@@ -20,8 +20,8 @@ namespace TimeCheckMobileWcfService.Contracts
 
             #region " Date convertion like this---> MM/dd/yyyy "
 
-            LeaveFromDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveStartDate);
-            LeaveToDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveEndDate);
+            string LeaveFromDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveStartDate);
+            string LeaveToDate = objCommon.DateConvertion("MM/dd/yyyy", LeaveEndDate);
 
             #endregion
 
@@ -140,7 +140,7 @@ namespace TimeCheckMobileWcfService.Contracts
             }
             else if (leaveType == "LOP")  //If the leaveType is LOP
             {
-                DataSet dsRemainingNoOfLOPDays = LoadAvailableLOPdays(Employee_ID, LeaveTypeId, YearSettingsID);
+                DataSet dsRemainingNoOfLOPDays = LoadAvailableLOPdays(Employee_ID, LeaveTypeId, YearSettingsID, LeaveFromDate, LeaveToDate);
 
                 if (dsRemainingNoOfLOPDays != null && dsRemainingNoOfLOPDays.Tables.Count > 0 && dsRemainingNoOfLOPDays.Tables[0] != null)
                 {
@@ -283,7 +283,7 @@ namespace TimeCheckMobileWcfService.Contracts
             }
             else if (leaveType == "Comp Off")  //If the leaveType is Comp Off
             {
-                DataSet dsCompOff = LoadAvailableCompOffdays(Employee_ID, YearSettingsID);
+                DataSet dsCompOff = LoadAvailableCompOffdays(Employee_ID, YearSettingsID, LeaveToDate);
 
                 if (dsCompOff != null && dsCompOff.Tables.Count > 0 && dsCompOff.Tables[0] != null)
                 {

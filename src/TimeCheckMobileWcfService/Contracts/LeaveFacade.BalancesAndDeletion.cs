@@ -129,14 +129,14 @@ namespace TimeCheckMobileWcfService.Contracts
             return dsCompOffDays;
         }
 
-        public static DataSet LoadAvailableLOPdays(int Employee_ID, int LeaveTypeId, int intYearSettingId)
+        public static DataSet LoadAvailableLOPdays(int Employee_ID, int LeaveTypeId, int intYearSettingId, string LeaveFromDate, string LeaveToDate)
         {
             DataSet dsAvailablelLOPdays = new DataSet();
             dsAvailablelLOPdays = objLeaveApplicationEventData.GetRemainingNoOfLOP(Employee_ID, LeaveTypeId, Convert.ToDateTime(LeaveFromDate).ToShortDateString(), Convert.ToDateTime(LeaveToDate).ToShortDateString(), intYearSettingId);
             return dsAvailablelLOPdays;
         }
 
-        public static DataSet LoadAvailableCompOffdays(int Employee_ID, int intYearSettingId)
+        public static DataSet LoadAvailableCompOffdays(int Employee_ID, int intYearSettingId, string LeaveToDate)
         {
             DataSet dsAvailablelCompOffdays = new DataSet();
             dsAvailablelCompOffdays = objLeaveApplicationEventData.GetCompOffDays(Employee_ID, intYearSettingId, DateTime.Parse(LeaveToDate).ToShortDateString());

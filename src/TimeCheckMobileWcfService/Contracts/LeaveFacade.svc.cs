@@ -14,8 +14,6 @@ namespace TimeCheckMobileWcfService.Contracts
 
     public static partial class LeaveFacade
     {
-        private static string LeaveFromDate;
-        private static string LeaveToDate;
 
         public static ResourceManager rm = new System.Resources.ResourceManager(typeof(En_Resource));
         public static CultureInfo objCultureInfo = new CultureInfo(System.Configuration.ConfigurationManager.AppSettings["CultureInfo"]);
