@@ -127,6 +127,7 @@ namespace TimeCheckMobileWcfService.Tests
             object holiday = service.Sql("INSERT INTO TA_Tbl_Holiday (Holiday_Type, Holiday_FromDate, Holiday_ToDate, Holiday_Description, YearSettings_Id, LevelId) "
                 + "SELECT 'Y', '" + may + "', '" + may + "', 'LvOtherRH', " + rows.Year + ", LevelId FROM TA_Tbl_Employee WHERE Employee_Id = " + rows.Id + "; SELECT LAST_INSERT_ID()");
             service.Sql("INSERT INTO TA_Tbl_CompOffDays (Employee_Id, WorkedDate, NoOfDays) VALUES (" + rows.Id + ", '" + rows.Start.ToString("yyyy-MM-dd") + "', 1.5)");
+            service.Sql("UPDATE TA_Tbl_YearSettings SET RetrictedHolidays = 2 WHERE YearSettings_Id = " + rows.Year);
             string types = "LeaveType/json?EmployeeID=" + rows.Id + "&Leavefrom=" + day + "&Leaveto=" + day + "&YearSettingID=" + rows.Year + "&LeaveType=";
             Assert.Contains("\"LeaveTypeId\":\"" + holiday + "\",\"LeaveTypeName\":\"LvOtherRH\",\"LeaveTypes\":\"Restricted Holiday\"", service.Get(types + "Restricted Holiday").Item2);
             Assert.Contains("\"LeaveTypeId\":\"" + rows.Lop + "\",\"LeaveTypeName\":\"LOP\"", service.Get(types + "LOP").Item2);
@@ -185,6 +186,8 @@ namespace TimeCheckMobileWcfService.Tests
         {
             LeaveRows rows = new LeaveRows(service, "LvRefuse");
             Assert.Contains("\"AlertMessage\":\"Msg_NoOfdayslessToRemining\"", rows.Add(rows.Sl, 0, 5, "Full day", "Full day", 6, 5));
+            // the stored balance counts, not the one the caller sends
+            Assert.Contains("\"AlertMessage\":\"Msg_NoOfdayslessToRemining\"", rows.Add(rows.Sl, 0, 5, "Full day", "Full day", 6, 10));
             Assert.Contains("\"ResponseCode\":\"1\"", rows.Add(rows.Sl, 4, 4, "First half", "First half", 0.5, 5));
             Assert.Contains("\"AlertMessage\":\"Msg_AlreadyApplied\"", rows.Add(rows.Cl, 4, 5, "First half", "Full day", 2, 10));
             // the other half of that day is free

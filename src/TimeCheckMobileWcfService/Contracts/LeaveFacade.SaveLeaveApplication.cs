@@ -169,7 +169,8 @@ namespace TimeCheckMobileWcfService.Contracts
                 {
                     if (LeaveType != "Comp Off" && LeaveType != "ESI")
                     {
-                        double remaindays1 = double.Parse(RemainingNoOfDays);
+                        double remaindays1 = 0; //the stored balance, as AvailableLeaves gives it, not the caller's RemainingNoOfDays
+                        double.TryParse(LeaveType == "Restricted Holiday" ? Convert.ToString(LoadAvailableRHdays(Employee_ID, LeaveTypeId, YearSettingsID, "MM/dd/yyyy").Tables[0].Rows[0]["TotalNumberOfHolidays"]) : GetAvailableLeaves(Employee_ID, LeaveStartDate, LeaveEndDate, LeaveType, YearSettingsID, LeaveTypeId)[0].NoofDaysLeave, out remaindays1);
                         if ((remaindays1 - Convert.ToDouble(NoOfDays)) < 0)
                         {
                             validType = -1;
