@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Web;
 using System.Configuration;
+using System.Runtime.CompilerServices;
 using TimeCheckMobileWcfService.BAL;
 
 namespace TimeCheckMobileWcfService.Contracts
@@ -50,6 +51,7 @@ namespace TimeCheckMobileWcfService.Contracts
         #endregion
 
 
+        [MethodImpl(MethodImplOptions.Synchronized)] //one request at a time: the class keeps its per-request values in static fields
         public static leaveApprovalItem TosaveApprovalData_Bulk(int empApprovalAutoID, string listleaveAppId, string Remarks, string usergroup, string calledBy)
         {
             leaveApprovalItem Item = new leaveApprovalItem();

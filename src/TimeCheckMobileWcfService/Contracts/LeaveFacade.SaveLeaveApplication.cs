@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Resources;
 using System.Text;
 using System.Web;
+using System.Runtime.CompilerServices;
 using TimeCheckMobileWcfService.Contracts;
 
 namespace TimeCheckMobileWcfService.Contracts
@@ -16,6 +17,7 @@ namespace TimeCheckMobileWcfService.Contracts
     {
         #region   Save LeaveApplication
 
+        [MethodImpl(MethodImplOptions.Synchronized)] //one request at a time: the class keeps its per-request values in static fields
         public static LeaveApplicationAdd SaveLeaveApplication(
 
              int Employee_ID,
