@@ -231,6 +231,9 @@ namespace TimeCheckMobileWcfService.Tests
             Assert.Equal("2.00/0.00", team.Balance(team.E1, type));
             Assert.Equal("1.00/0.00", team.Balance(team.E2, type));
             Assert.Contains(service.Mails(), m => m.Contains("ApvBulkE2@localhost") && m.Contains("is Approved"));
+            // an application that is not there is not answered as saved
+            Assert.Equal(HttpStatusCode.InternalServerError, service.Get("GetbulkLeaveApprovalDetails/json?empApprovalAutoID=" + team.S
+                + "&LeaveApplication_Id=" + (untouched + 1000) + "&Remarks=Ok&usergroup=Manager&calledBy=Save").Item1);
         }
 
         [Fact]

@@ -494,9 +494,9 @@ namespace TimeCheckMobileWcfService.Contracts
                                     }
                                 }
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            Item.borrowMessage = "Alert_LeaveSanctionApplicationSavedEmailnotsent_Bulk";
+                            throw ex;
                         }
                     }
                     else
@@ -507,9 +507,9 @@ namespace TimeCheckMobileWcfService.Contracts
                             Item = TosaveApprovalData_Individual(empApprovalAutoID, LeaveApplication_Id, Remarks, "Rejected");
 
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            Item.borrowMessage = "Alert_LeaveSanctionApplicationSavedEmailnotsent_Bulk";
+                            throw ex;
                         }
                     }
 
