@@ -138,7 +138,8 @@ namespace TimeCheckMobileWcfService.Tests
         {
             Assert.Contains("\"status\":\"Unsuccessful\"", AttendanceRows.Device(service, "ATX404", "CheckIn", "2019-03-04 09:02:00"));
             Assert.Equal("DEV7|Add the Employee on Timecheck", service.Sql("SELECT CONCAT_WS('|', CLK_DEVICEID, ErrorMessage) FROM TA_Tbl_RawDataAPIPunches WHERE CLK_CARDID = 'ATX404'"));
-            Assert.Equal("", service.Sql("SELECT CLK_DATE FROM TA_Tbl_RawData WHERE CLK_CARDID = 'ATX404'"));
+            // the raw punch keeps its day, time and type for when the employee is added
+            Assert.Equal("2019-03-04 00:00:00.000|09:02 AM|0", service.Sql("SELECT CONCAT_WS('|', CLK_DATE, CLK_TIME, CLK_TYPE) FROM TA_Tbl_RawData WHERE CLK_CARDID = 'ATX404'"));
         }
 
         /// <summary>Mobile and device punches of two employees over four days of March 2019, then the attendance</summary>

@@ -71,7 +71,6 @@ namespace TimeCheckMobileWcfService.Contracts
 
                 dsUsers = objManual.Search_EmployeeDetailsbyName(strUserId);
                 int UserCheck = dsUsers.Tables["Table"].Rows.Count;
-                if (UserCheck > 0) {
 
                         DateTime iTime = DateTimeOffset.ParseExact(strLogTime, "yyyy-MM-dd HH:mm:ss 'GMT' zzz", System.Globalization.CultureInfo.InvariantCulture).UtcDateTime.AddHours(5).AddMinutes(30);
                         sPunchDate = iTime.ToString("yyyy-MM-dd 00:00:00.000");
@@ -94,6 +93,7 @@ namespace TimeCheckMobileWcfService.Contracts
                             strType = "3";
                         }
 
+                if (UserCheck > 0) { //the punch time and type also go with the raw punch of an employee not yet on TimeCheck
                         if (strUserId != "" && strUserId != "N/A" && stgid != "" && stgid != "N/A" && sPunchDate != "" && sPunchDate != "" && sPunchOutTime != "" && sPunchOutTime != "N/A" && strType != "" && strType != "N/A")
                         {
                             objManual.InsertRawDataDetails(strUserId, stgid, sPunchDate, sPunchOutTime, strType);
